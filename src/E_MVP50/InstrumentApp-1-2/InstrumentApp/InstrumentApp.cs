@@ -1,0 +1,380 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Group = PerpetuumSoft.Instrumentation.Model.Group;
+using Slider = PerpetuumSoft.Instrumentation.Model.Slider;
+using Label = PerpetuumSoft.Instrumentation.Model.Label;
+
+public sealed partial class FloatingToolForm : Form
+{
+	private System.ComponentModel.IContainer components = null;
+	private Group engineGroup;
+	private Group fuelGroup;
+	private Group warningGroup;
+	private Group alarmGroup;
+	private Slider throttleSlider;
+	private Label throttleLabel;
+	private Slider propSlider;
+	private Label propLabel;
+	private Slider mixtureSlider;
+	private Label mixtureLabel;
+	private Slider flapsSlider;
+	private Label flapsLabel;
+	private Slider trimSlider;
+	private Label trimLabel;
+	private Slider rudderSlider;
+	private Label rudderLabel;
+	private Slider aileronSlider;
+	private Label aileronLabel;
+	private Slider elevatorSlider;
+	private Label elevatorLabel;
+	private Slider brakeSlider;
+	private Label brakeLabel;
+	private Slider gearSlider;
+	private Label gearLabel;
+	private Slider oilSlider;
+	private Slider fuelSlider;
+	private Slider tempSlider;
+	private Slider pressureSlider;
+	private Slider voltSlider;
+	private Label voltLabel;
+	private Label rpmLabel;
+	private Slider rpmSlider;
+	private Slider airspeedSlider;
+	private Slider altitudeSlider;
+	private Slider headingSlider;
+	private Slider vsiSlider;
+	private Slider bankSlider;
+	private Slider pitchSlider;
+	private bool isDragging;
+	private double rollValue;
+	private int rollIndex;
+	private double rollTarget;
+	private int pitchIndex;
+	private double pitchValue;
+	private int yawIndex;
+	private double pitchTarget;
+	private int throttleIndex;
+	private double yawValue;
+	private int flapIndex;
+	private double yawTarget;
+	private int trimIndex;
+	private double throttleValue;
+	private int rudderIndex;
+	private double throttleTarget;
+	private int aileronIndex;
+	private double flapValue;
+	private int elevatorIndex;
+	private double trimValue;
+	private int brakeIndex;
+	private double rudderValue;
+	private double rudderTarget;
+	private double aileronValue;
+	private double aileronTarget;
+	private double elevatorValue;
+	private double elevatorTarget;
+	private double brakeValue;
+	private double brakeTarget;
+	private double fuelLevel;
+	private double oilPressure;
+	private double oilTemperature;
+	private double rpmValue;
+	private double airspeedValue;
+	private double altitudeValue;
+	private double headingValue;
+	private double verticalSpeedValue;
+	private double bankValue;
+	private double pitchAngle;
+	private double gearPosition;
+	private double tempPrevious;
+	private double voltPrevious;
+	private double pressurePrevious;
+	private double fuelPrevious;
+	private double oilPrevious;
+	private double rpmPrevious;
+	private double airspeedPrevious;
+	private double altitudePrevious;
+	private double headingPrevious;
+	private double verticalSpeedPrevious;
+	private double bankPrevious;
+	private double pitchPrevious;
+	private double throttlePrevious;
+	private double flapPrevious;
+	private double trimPrevious;
+	private double rudderPrevious;
+	private double aileronPrevious;
+	private double elevatorPrevious;
+	private double brakePrevious;
+	private double mixturePrevious;
+	private double propPrevious;
+	private double mixtureValue;
+	private double gearValue;
+	private double voltValue;
+	private double tempValue;
+	private double pressureValue;
+	private double fuelValue;
+	private double oilValue;
+	private double rpmSmoothed;
+	private double airspeedSmoothed;
+	private double altitudeSmoothed;
+	private double headingSmoothed;
+	private double verticalSpeedSmoothed;
+	private double bankSmoothed;
+	private double pitchSmoothed;
+	private double throttleSmoothed;
+	private double flapSmoothed;
+	private double trimSmoothed;
+	private double rudderSmoothed;
+	private double aileronSmoothed;
+	private double elevatorSmoothed;
+	private double brakeSmoothed;
+	private double gearSmoothed;
+	private double tempSmoothed;
+	private double voltSmoothed;
+	private double fuelSmoothed;
+	private double oilSmoothed;
+	private double pressureSmoothed;
+	private double propSmoothed;
+	private double mixtureSmoothed;
+	private double propTarget;
+	private double mixtureTarget;
+	private double gearTarget;
+	private double voltTarget;
+	private double tempTarget;
+	private double pressureTarget;
+	private double fuelTarget;
+	private PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget instrumentWidget;
+	private System.Windows.Forms.Timer valueTimer;
+	private System.Windows.Forms.ContextMenuStrip contextMenu;
+	private System.Windows.Forms.ToolStripMenuItem zoomMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem lockMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem resetMenuItem;
+	private System.Windows.Forms.ToolStripSeparator firstSeparator;
+	private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+	private System.Windows.Forms.ToolStripSeparator secondSeparator;
+	private System.Windows.Forms.ToolStripMenuItem hideMenuItem;
+	private System.Windows.Forms.Timer refreshTimer;
+
+	[System.Runtime.InteropServices.DllImportAttribute("user32.dll")]
+	public static extern int SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
+	[System.Runtime.InteropServices.DllImportAttribute("user32.dll")]
+	public static extern bool ReleaseCapture();
+
+	public string[] commandLineArgs = System.Environment.GetCommandLineArgs();
+	private double opacity = 1;
+	private bool isInstrumentLocked = false;
+	private bool autoScale = true;
+	private int defaultStepping = Utility.InstrumentSettings.defaultStepping;
+	private string fuelUnitKey = CallerProbe.ai(298824037);
+	private string offValueKey = CallerProbe.ai(298821906);
+	private string onValueKey = CallerProbe.ai(298821906);
+	private string gearKey = CallerProbe.ai(298824156);
+	private string bankKey = CallerProbe.ai(298824174);
+	private string propKey = CallerProbe.ai(298823753);
+	private string fuelKey = CallerProbe.ai(298823753);
+	private string altitudeKey = CallerProbe.ai(298821906);
+	private string headingKey = CallerProbe.ai(298821906);
+	private string airspeedKey = CallerProbe.ai(298824037);
+	private string vsiKey = CallerProbe.ai(298823877);
+	private string bankKeyB = CallerProbe.ai(298823899);
+	private string pressureKey = CallerProbe.ai(298823825);
+	private string oilKey = CallerProbe.ai(298823877);
+	private string rpmKey = CallerProbe.ai(298823899);
+	private string voltKey = CallerProbe.ai(298823877);
+	private string tempKey = CallerProbe.ai(298823812);
+
+	public FloatingToolForm()
+	{
+		InitializeComponent();
+		if (commandLineArgs.Length >= (12))
+		{// command line parameter exists
+			Utility.StartUp.parseCommandLine(commandLineArgs);
+			Utility.ApplicationSettings.iniPathInstrument = Utility.ApplicationSettings.dataFilePath + CallerProbe.ai(298821914) + Utility.InstrumentSettings.panelName + CallerProbe.ai(298821892) + Utility.InstrumentSettings.instrumentNumber + CallerProbe.ai(298821943);
+			hideMenuItem.Visible = false;
+			secondSeparator.Visible = false;
+			if (Utility.InstrumentSettings.lockInstrument == true)
+			{
+				this.instrumentWidget.ContextMenu = null;
+			}
+		}
+		else
+		{
+			Utility.ApplicationSettings.iniPathInstrument = Utility.ApplicationSettings.dataFilePath + CallerProbe.ai(298821948);
+		}
+
+		if (Utility.InstrumentSettings.instrumentLicensed == false)
+		{
+			System.Windows.Forms.Timer licenseTimer = new System.Windows.Forms.Timer();
+			licenseTimer.Tick += new System.EventHandler(this.HideWidget);
+			licenseTimer.Interval = 600000; // 10 min
+			licenseTimer.Enabled = true;
+		}
+		instrumentWidget.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.OnMouseWheel);
+	}
+
+	private void HideWidget(object sender, EventArgs e)
+	{
+		instrumentWidget.Visible = false;
+	}
+
+	// Zoom Event Processing
+	private void OnMouseWheel(object sender, MouseEventArgs e)
+	{
+		if (isInstrumentLocked == false)
+		{
+			double widgetZoom = e.Delta / 1000d / 16.0d;
+			opacity = opacity + widgetZoom;
+			ApplyZoom(opacity);
+			SaveWindowState();
+		}
+	}
+
+	private void ApplyZoom(double widgetZoom)
+	{
+		Size = new System.Drawing.Size((int)System.Math.Round(840.0 * widgetZoom), (int)System.Math.Round(520.0 * widgetZoom));
+		instrumentWidget.Size = Size;
+		instrumentWidget.ZoomScale = widgetZoom;
+	}
+
+	private void SaveWindowState()
+	{
+		Screen myScreen = Screen.FromControl(this);
+		int displayIndex = System.Array.IndexOf(Screen.AllScreens, myScreen);
+		System.Drawing.Rectangle rect = myScreen.Bounds;
+		int x1 = rect.X;
+		int y1 = rect.Y;
+		int xVal = Location.X - x1;
+		int yVal = Location.Y - y1;
+
+		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822108), displayIndex.ToString());
+		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822094), xVal.ToString());
+		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822134), yVal.ToString());
+		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822142), lockMenuItem.Checked.ToString());
+		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036), opacity.ToString());
+	}
+
+	private void RestoreWindowState()
+	{// Process Instrument Setting Information
+		if (Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822094)) != null)
+		{
+			int displayCount = 0;
+			if (Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822108)) != null)
+			{
+				displayCount = int.Parse(Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822108)));
+			}
+			if (displayCount > Screen.AllScreens.Count() - 1)
+			{
+				displayCount = 0;
+			}
+			Screen myScreen = Screen.AllScreens[displayCount];
+			int x1 = myScreen.Bounds.X;
+			int y1 = myScreen.Bounds.Y;
+			int xVal = int.Parse(Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822094))) + x1;
+			int yVal = int.Parse(Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822134))) + y1;
+			Location = new Point(xVal, yVal);
+			// Lock
+			if (Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822142)) != null)
+			{
+				isInstrumentLocked = bool.Parse(Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822142))) || Utility.InstrumentSettings.lockInstrument;
+			}
+			else
+			{
+				isInstrumentLocked = false;
+			}
+			lockMenuItem.Checked = isInstrumentLocked;
+			// Zoom
+			if (Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036)) != null)
+			{
+				opacity = double.Parse(Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036)));
+			}
+		}
+		ApplyZoom(opacity);
+	}
+
+	private void BindInstrumentElements(object sender, System.EventArgs e)
+	{
+		engineGroup = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298822020)) as Group;
+		fuelGroup = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298822075)) as Group;
+		throttleSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298822058)) as Slider;
+		throttleLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821722)) as Label;
+		propSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821710)) as Slider;
+		propLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821759)) as Label;
+		mixtureSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821740)) as Slider;
+		mixtureLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821660)) as Label;
+		flapsSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821680)) as Slider;
+		flapsLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821664)) as Label;
+		trimSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821844)) as Slider;
+		trimLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821828)) as Label;
+		rudderSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821880)) as Slider;
+		rudderLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821864)) as Label;
+		aileronSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821788)) as Slider;
+		aileronLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821772)) as Label;
+		elevatorSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298821792)) as Slider;
+		elevatorLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823504)) as Label;
+		brakeSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823492)) as Slider;
+		brakeLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823540)) as Label;
+		gearSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823528)) as Slider;
+		gearLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823448)) as Label;
+		tempSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823436)) as Slider;
+		fuelSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823459)) as Slider;
+		oilSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823633)) as Slider;
+		pressureSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823622)) as Slider;
+		voltSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823669)) as Slider;
+		voltLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823652)) as Label;
+		rpmLabel = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823579)) as Label;
+		rpmSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823563)) as Slider;
+		airspeedSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823614)) as Slider;
+		altitudeSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823255)) as Slider;
+		headingSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823240)) as Slider;
+		vsiSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823266)) as Slider;
+		bankSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823193)) as Slider;
+		pitchSlider = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823216)) as Slider;
+		warningGroup = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823215)) as Group;
+		alarmGroup = instrumentWidget.Instrument.GetObject(CallerProbe.ai(298823367)) as Group;
+		warningGroup.Visible = false;
+		alarmGroup.Visible = false;
+		setMainContextMenu();
+		LoadInstrumentSettings();
+		RestoreWindowState();
+		OpenSharedMemory();
+		if (Utility.InstrumentSettings.lockInstrument == true)
+		{
+			instrumentWidget.ContextMenuStrip = null;
+		}
+		valueTimer.Interval = Utility.InstrumentSettings.valueReadInterval;
+		valueTimer.Enabled = true;
+		refreshTimer.Enabled = true;
+		drawGear(this.gearSlider.Value);
+		drawElevator(this.elevatorSlider.Value);
+		drawBrake(this.brakeSlider.Value);
+		drawAileron(this.aileronSlider.Value);
+		drawRudder(this.rudderSlider.Value);
+		drawTrim(this.trimSlider.Value);
+		drawThrottle(this.throttleSlider.Value);
+		drawProp(this.propSlider.Value);
+		drawFlaps(this.flapsSlider.Value);
+		drawMixture(this.mixtureSlider.Value);
+	}
+
+	private void OpenSharedMemory()
+	{
+		MemoryMap.AcfSystemsData.openOrCreate();
+		MemoryMap.AcfSystemsData.initialize();
+		MemoryMap.FlightData.openOrCreate();
+		MemoryMap.FlightData.initialize();
+		MemoryMap.EngineData.openOrCreate();
+		MemoryMap.EngineData.initialize();
+		MemoryMap.AnnunciatorData.openOrCreate();
+		MemoryMap.AnnunciatorData.initialize();
+		MemoryMap.FuelData.openOrCreate();
+		MemoryMap.FuelData.initialize();
+		MemoryMap.SwitchesData.openOrCreate();
+		MemoryMap.SwitchesData.initialize();
+		MemoryMap.EnviroData.openOrCreate();
+		MemoryMap.EnviroData.initialize();
+		MemoryMap.MiscData.openOrCreate();
+		MemoryMap.MiscData.initialize();
+		Utility.PowerUtils.initialize();
+	}
+}

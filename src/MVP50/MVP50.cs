@@ -1,0 +1,2900 @@
+using System;
+using System.Windows.Forms;
+using System.Security;
+using System.Security.Cryptography;
+using PerpetuumSoft.Instrumentation.Model;
+using Utility;
+using MemoryMap;
+
+
+public sealed partial class FloatingToolForm : System.Windows.Forms.Form
+{
+	private void RefreshInstruments(object sender, System.EventArgs e)
+	{
+		AnnunciatorData.read();
+		EngineData.read();
+		EnviroData.read();
+		FlightData.read();
+		FuelData.read();
+		AcfSystemsData.read();
+		SwitchesData.read();
+		MiscData.read();
+		if (tempSlider.Value != AcfSystemsData.data.Battery1Amps)
+		{
+			tempSlider.Value = (double) AcfSystemsData.data.Battery1Amps;
+		}
+		if (fuelSlider.Value != AcfSystemsData.data.Battery1Volts)
+		{
+			fuelSlider.Value = (double) AcfSystemsData.data.Battery1Volts;
+		}
+		if (pressureSlider.Value != EnviroData.data.OutsideTempC)
+		{
+			pressureSlider.Value = (double) EnviroData.data.OutsideTempC;
+		}
+		if (voltSlider.Value != EnviroData.data.OutsideTempF)
+		{
+			voltSlider.Value = (double) EnviroData.data.OutsideTempF;
+		}
+		if (oilSlider.Value != FlightData.data.GForce)
+		{
+			oilSlider.Value = (double) FlightData.data.GForce;
+		}
+		voltLabel.Text = EnviroData.data.LocalTimeHours.ToString("00") + ":" + EnviroData.data.LocalTimeMinutes.ToString("00") + ":" + EnviroData.data.LocalTimeSeconds.ToString("00");
+		rpmLabel.Text = EnviroData.data.ZuluTimeHours.ToString("00") + ":" + EnviroData.data.ZuluTimeMinutes.ToString("00") + ":" + EnviroData.data.ZuluTimeSeconds.ToString("00");
+		if (rpmSlider.Value != (double) AnnunciatorData.data.Engine1GeneratorOff)
+		{
+			rpmSlider.Value = (double) AnnunciatorData.data.Engine1GeneratorOff;
+		}
+		if (airspeedSlider.Value != (double) SwitchesData.data.Engine1FuelPumpOn)
+		{
+			airspeedSlider.Value = (double) SwitchesData.data.Engine1FuelPumpOn;
+		}
+		if (altitudeSlider.Value != (double) AnnunciatorData.data.Engine1FuelPressLow)
+		{
+			altitudeSlider.Value = (double) AnnunciatorData.data.Engine1FuelPressLow;
+		}
+		if (headingSlider.Value != (double) AnnunciatorData.data.Engine1OilPressLow)
+		{
+			headingSlider.Value = (double) AnnunciatorData.data.Engine1OilPressLow;
+		}
+		if (vsiSlider.Value != (double) AnnunciatorData.data.Engine1Fire)
+		{
+			vsiSlider.Value = (double) AnnunciatorData.data.Engine1Fire;
+		}
+		if (bankSlider.Value != (double) AnnunciatorData.data.LowFuel)
+		{
+			bankSlider.Value = (double) AnnunciatorData.data.LowFuel;
+		}
+		if (pitchSlider.Value != (double) SwitchesData.data.LandingLightsOn)
+		{
+			pitchSlider.Value = (double) SwitchesData.data.LandingLightsOn;
+		}
+		double targetValue = (double) 0;
+		double currentValue = throttleSlider.Value;
+		if (fuelUnitKey == "ETI 790" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp1);
+		}
+		else
+		{
+			if (fuelUnitKey == "ETI 790" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp1);
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 790" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					targetValue = (double) EngineData.data.InterTurbineTemp1;
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 791" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp2);
+					}
+					else
+					{
+						if (fuelUnitKey == "ETI 791" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						{
+							targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp2);
+						}
+						else
+						{
+							if (fuelUnitKey == "ETI 791" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							{
+								targetValue = (double) EngineData.data.InterTurbineTemp2;
+							}
+							else
+							{
+								if (fuelUnitKey == "ETI 792" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								{
+									targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp3);
+								}
+								else
+								{
+									if (fuelUnitKey == "ETI 792" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									{
+										targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp3);
+									}
+									else
+									{
+										if (fuelUnitKey == "ETI 792" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										{
+											targetValue = (double) EngineData.data.InterTurbineTemp3;
+										}
+										else
+										{
+											if (fuelUnitKey == "ETI 793" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											{
+												targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp4);
+											}
+											else
+											{
+												if (fuelUnitKey == "ETI 793" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												{
+													targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp4);
+												}
+												else
+												{
+													if (fuelUnitKey == "ETI 793" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													{
+														targetValue = (double) EngineData.data.InterTurbineTemp4;
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			rollIndex = defaultStepping;
+			rollValue = (targetValue - currentValue) / (double) rollIndex;
+		}
+		else
+		{
+			rollIndex = 0;
+			rollValue = (double) 0;
+		}
+		currentValue = propSlider.Value;
+		targetValue = (double) 0;
+		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			targetValue = (double) EngineData.data.N1Percent1;
+		}
+		else
+		{
+			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				targetValue = (double) EngineData.data.N1Percent2;
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					targetValue = (double) EngineData.data.N1Percent3;
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						targetValue = (double) EngineData.data.N1Percent4;
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			pitchIndex = defaultStepping;
+			rollTarget = (targetValue - currentValue) / (double) pitchIndex;
+		}
+		else
+		{
+			pitchIndex = 0;
+			rollTarget = (double) 0;
+		}
+		currentValue = mixtureSlider.Value;
+		targetValue = (double) 0;
+		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			if (gearKey == "ftlb")
+			{
+				targetValue = (double) EngineData.data.Torque1;
+			}
+			else
+			{
+				if (gearKey == "Nm")
+				{
+					targetValue = (double) (EngineData.data.Torque1 * 0.7375621795654297);
+				}
+			}
+		}
+		else
+		{
+			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				if (gearKey == "ftlb")
+				{
+					targetValue = (double) EngineData.data.Torque2;
+				}
+				else
+				{
+					if (gearKey == "Nm")
+					{
+						targetValue = (double) (EngineData.data.Torque2 * 0.7375621795654297);
+					}
+				}
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					if (gearKey == "ftlb")
+					{
+						targetValue = (double) EngineData.data.Torque3;
+					}
+					else
+					{
+						if (gearKey == "Nm")
+						{
+							targetValue = (double) (EngineData.data.Torque3 * 0.7375621795654297);
+						}
+					}
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						if (gearKey == "ftlb")
+						{
+							targetValue = (double) EngineData.data.Torque4;
+						}
+						else
+						{
+							if (gearKey == "Nm")
+							{
+								targetValue = (double) (EngineData.data.Torque4 * 0.7375621795654297);
+							}
+						}
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			yawIndex = defaultStepping;
+			pitchValue = (targetValue - currentValue) / (double) yawIndex;
+		}
+		else
+		{
+			yawIndex = 0;
+			pitchValue = (double) 0;
+		}
+		currentValue = flapsSlider.Value;
+		targetValue = (double) 0;
+		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			if (bankKey == "RPM")
+			{
+				targetValue = (double) EngineData.data.RPMProp1;
+			}
+			else
+			{
+				if (bankKey == "RPMEngine")
+				{
+					targetValue = (double) EngineData.data.RPMEngine1;
+				}
+			}
+		}
+		else
+		{
+			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				if (bankKey == "RPM")
+				{
+					targetValue = (double) EngineData.data.RPMProp2;
+				}
+				else
+				{
+					if (bankKey == "RPMEngine")
+					{
+						targetValue = (double) EngineData.data.RPMEngine2;
+					}
+				}
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					if (bankKey == "RPM")
+					{
+						targetValue = (double) EngineData.data.RPMProp3;
+					}
+					else
+					{
+						if (bankKey == "RPMEngine")
+						{
+							targetValue = (double) EngineData.data.RPMEngine3;
+						}
+					}
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						if (bankKey == "RPM")
+						{
+							targetValue = (double) EngineData.data.RPMProp4;
+						}
+						else
+						{
+							if (bankKey == "RPMEngine")
+							{
+								targetValue = (double) EngineData.data.RPMEngine4;
+							}
+						}
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			throttleIndex = defaultStepping;
+			pitchTarget = (targetValue - currentValue) / (double) throttleIndex;
+		}
+		else
+		{
+			throttleIndex = 0;
+			pitchTarget = (double) 0;
+		}
+		currentValue = trimSlider.Value;
+		targetValue = (double) 0;
+		if (fuelUnitKey == "ETI 790")
+		{
+			if (propKey == "psi")
+			{
+				targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure1);
+			}
+			else
+			{
+				if (propKey == "KPa")
+				{
+					targetValue = (double) (FuelData.data.FuelPressure1 * 68.94760131835938);
+				}
+				else
+				{
+					if (propKey == "bar")
+					{
+						targetValue = (double) FuelData.data.FuelPressure1;
+					}
+				}
+			}
+		}
+		else
+		{
+			if (fuelUnitKey == "ETI 791")
+			{
+				if (propKey == "psi")
+				{
+					targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure2);
+				}
+				else
+				{
+					if (propKey == "KPa")
+					{
+						targetValue = (double) (FuelData.data.FuelPressure2 * 68.94760131835938);
+					}
+					else
+					{
+						if (propKey == "bar")
+						{
+							targetValue = (double) FuelData.data.FuelPressure2;
+						}
+					}
+				}
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 792")
+				{
+					if (propKey == "psi")
+					{
+						targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure3);
+					}
+					else
+					{
+						if (propKey == "KPa")
+						{
+							targetValue = (double) (FuelData.data.FuelPressure3 * 68.94760131835938);
+						}
+						else
+						{
+							if (propKey == "bar")
+							{
+								targetValue = (double) FuelData.data.FuelPressure3;
+							}
+						}
+					}
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 793")
+					{
+						if (propKey == "psi")
+						{
+							targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure4);
+						}
+						else
+						{
+							if (propKey == "KPa")
+							{
+								targetValue = (double) (FuelData.data.FuelPressure4 * 68.94760131835938);
+							}
+							else
+							{
+								if (propKey == "bar")
+								{
+									targetValue = (double) FuelData.data.FuelPressure4;
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		if (targetValue != currentValue)
+		{
+			flapIndex = defaultStepping;
+			yawValue = (targetValue - currentValue) / (double) flapIndex;
+		}
+		else
+		{
+			flapIndex = 0;
+			yawValue = (double) 0;
+		}
+		currentValue = rudderSlider.Value;
+		targetValue = (double) 0;
+		if (fuelUnitKey == "ETI 790")
+		{
+			if (fuelKey == "psi")
+			{
+				targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress1);
+			}
+			else
+			{
+				if (fuelKey == "KPa")
+				{
+					targetValue = (double) (EngineData.data.OilPress1 * 68.94760131835938);
+				}
+				else
+				{
+					if (fuelKey == "bar")
+					{
+						targetValue = (double) EngineData.data.OilPress1;
+					}
+				}
+			}
+		}
+		else
+		{
+			if (fuelUnitKey == "ETI 791")
+			{
+				if (fuelKey == "psi")
+				{
+					targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress2);
+				}
+				else
+				{
+					if (fuelKey == "KPa")
+					{
+						targetValue = (double) (EngineData.data.OilPress2 * 68.94760131835938);
+					}
+					else
+					{
+						if (fuelKey == "bar")
+						{
+							targetValue = (double) EngineData.data.OilPress2;
+						}
+					}
+				}
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 792")
+				{
+					if (fuelKey == "psi")
+					{
+						targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress3);
+					}
+					else
+					{
+						if (fuelKey == "KPa")
+						{
+							targetValue = (double) (EngineData.data.OilPress3 * 68.94760131835938);
+						}
+						else
+						{
+							if (fuelKey == "bar")
+							{
+								targetValue = (double) EngineData.data.OilPress3;
+							}
+						}
+					}
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 793")
+					{
+						if (fuelKey == "psi")
+						{
+							targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress4);
+						}
+						else
+						{
+							if (fuelKey == "KPa")
+							{
+								targetValue = (double) (EngineData.data.OilPress4 * 68.94760131835938);
+							}
+							else
+							{
+								if (fuelKey == "bar")
+								{
+									targetValue = (double) EngineData.data.OilPress4;
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		if (targetValue != currentValue)
+		{
+			trimIndex = defaultStepping;
+			yawTarget = (targetValue - currentValue) / (double) trimIndex;
+		}
+		else
+		{
+			trimIndex = 0;
+			yawTarget = (double) 0;
+		}
+		targetValue = (double) 0;
+		currentValue = aileronSlider.Value;
+		if (fuelUnitKey == "ETI 790" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp1);
+		}
+		else
+		{
+			if (fuelUnitKey == "ETI 790" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp1);
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 790" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					targetValue = (double) EngineData.data.OilTemp1;
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 791" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp2);
+					}
+					else
+					{
+						if (fuelUnitKey == "ETI 791" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						{
+							targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp2);
+						}
+						else
+						{
+							if (fuelUnitKey == "ETI 791" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							{
+								targetValue = (double) EngineData.data.OilTemp2;
+							}
+							else
+							{
+								if (fuelUnitKey == "ETI 792" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								{
+									targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp3);
+								}
+								else
+								{
+									if (fuelUnitKey == "ETI 792" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									{
+										targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp3);
+									}
+									else
+									{
+										if (fuelUnitKey == "ETI 792" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										{
+											targetValue = (double) EngineData.data.OilTemp3;
+										}
+										else
+										{
+											if (fuelUnitKey == "ETI 793" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											{
+												targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp4);
+											}
+											else
+											{
+												if (fuelUnitKey == "ETI 793" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												{
+													targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp4);
+												}
+												else
+												{
+													if (fuelUnitKey == "ETI 793" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													{
+														targetValue = (double) EngineData.data.OilTemp4;
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			rudderIndex = defaultStepping;
+			throttleValue = (targetValue - currentValue) / (double) rudderIndex;
+		}
+		else
+		{
+			rudderIndex = 0;
+			throttleValue = (double) 0;
+		}
+		targetValue = (double) 0;
+		currentValue = elevatorSlider.Value;
+		if (airspeedKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			if (bankKeyB == "pounds")
+			{
+				if (MiscData.data.Simulator == "MSFS")
+				{
+					if (vsiKey == "avgas")
+					{
+						targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty1);
+					}
+					else
+					{
+						if (vsiKey == "jeta")
+						{
+							targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty1);
+						}
+					}
+				}
+				else
+				{
+					targetValue = (double) FuelData.data.FuelQty1;
+				}
+			}
+			else
+			{
+				if (bankKeyB == "liters")
+				{
+					if (MiscData.data.Simulator == "MSFS")
+					{
+						if (vsiKey == "avgas")
+						{
+							targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty1);
+						}
+						else
+						{
+							if (vsiKey == "jeta")
+							{
+								targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty1);
+							}
+						}
+					}
+					else
+					{
+						targetValue = (double) (FuelData.data.FuelQty1 * 3.785409927368164);
+					}
+				}
+				else
+				{
+					if (bankKeyB == "kilograms")
+					{
+						if (MiscData.data.Simulator == "MSFS")
+						{
+							if (vsiKey == "avgas")
+							{
+								targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty1);
+							}
+							else
+							{
+								if (vsiKey == "jeta")
+								{
+									targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty1);
+								}
+							}
+						}
+						else
+						{
+							if (vsiKey == "avgas")
+							{
+								targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1) * 2.200000047683716);
+							}
+							else
+							{
+								if (vsiKey == "jeta")
+								{
+									targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1) * 2.200000047683716);
+								}
+							}
+						}
+					}
+					else
+					{
+						if (bankKeyB == "gallons")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								targetValue = (double) FuelData.data.FuelQty1;
+							}
+							else
+							{
+								if (vsiKey == "avgas")
+								{
+									targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1);
+								}
+								else
+								{
+									if (vsiKey == "jeta")
+									{
+										targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1);
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		else
+		{
+			if (airspeedKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				if (bankKeyB == "pounds")
+				{
+					if (MiscData.data.Simulator == "MSFS")
+					{
+						if (vsiKey == "avgas")
+						{
+							targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty2);
+						}
+						else
+						{
+							if (vsiKey == "jeta")
+							{
+								targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty2);
+							}
+						}
+					}
+					else
+					{
+						targetValue = (double) FuelData.data.FuelQty2;
+					}
+				}
+				else
+				{
+					if (bankKeyB == "liters")
+					{
+						if (MiscData.data.Simulator == "MSFS")
+						{
+							if (vsiKey == "avgas")
+							{
+								targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty2);
+							}
+							else
+							{
+								if (vsiKey == "jeta")
+								{
+									targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty2);
+								}
+							}
+						}
+						else
+						{
+							targetValue = (double) (FuelData.data.FuelQty2 * 3.785409927368164);
+						}
+					}
+					else
+					{
+						if (bankKeyB == "kilograms")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								if (vsiKey == "avgas")
+								{
+									targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty2);
+								}
+								else
+								{
+									if (vsiKey == "jeta")
+									{
+										targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty2);
+									}
+								}
+							}
+							else
+							{
+								if (vsiKey == "avgas")
+								{
+									targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2) * 2.200000047683716);
+								}
+								else
+								{
+									if (vsiKey == "jeta")
+									{
+										targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2) * 2.200000047683716);
+									}
+								}
+							}
+						}
+						else
+						{
+							if (bankKeyB == "gallons")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									targetValue = (double) FuelData.data.FuelQty2;
+								}
+								else
+								{
+									if (vsiKey == "avgas")
+									{
+										targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2);
+									}
+									else
+									{
+										if (vsiKey == "jeta")
+										{
+											targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2);
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			else
+			{
+				if (airspeedKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					if (bankKeyB == "pounds")
+					{
+						if (MiscData.data.Simulator == "MSFS")
+						{
+							if (vsiKey == "avgas")
+							{
+								targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty3);
+							}
+							else
+							{
+								if (vsiKey == "jeta")
+								{
+									targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty3);
+								}
+							}
+						}
+						else
+						{
+							targetValue = (double) FuelData.data.FuelQty3;
+						}
+					}
+					else
+					{
+						if (bankKeyB == "liters")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								if (vsiKey == "avgas")
+								{
+									targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty3);
+								}
+								else
+								{
+									if (vsiKey == "jeta")
+									{
+										targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty3);
+									}
+								}
+							}
+							else
+							{
+								targetValue = (double) (FuelData.data.FuelQty3 * 3.785409927368164);
+							}
+						}
+						else
+						{
+							if (bankKeyB == "kilograms")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									if (vsiKey == "avgas")
+									{
+										targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty3);
+									}
+									else
+									{
+										if (vsiKey == "jeta")
+										{
+											targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty3);
+										}
+									}
+								}
+								else
+								{
+									if (vsiKey == "avgas")
+									{
+										targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3) * 2.200000047683716);
+									}
+									else
+									{
+										if (vsiKey == "jeta")
+										{
+											targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3) * 2.200000047683716);
+										}
+									}
+								}
+							}
+							else
+							{
+								if (bankKeyB == "gallons")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										targetValue = (double) FuelData.data.FuelQty3;
+									}
+									else
+									{
+										if (vsiKey == "avgas")
+										{
+											targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3);
+										}
+										else
+										{
+											if (vsiKey == "jeta")
+											{
+												targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3);
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+				else
+				{
+					if (airspeedKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						if (bankKeyB == "pounds")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								if (vsiKey == "avgas")
+								{
+									targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty4);
+								}
+								else
+								{
+									if (vsiKey == "jeta")
+									{
+										targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty4);
+									}
+								}
+							}
+							else
+							{
+								targetValue = (double) FuelData.data.FuelQty4;
+							}
+						}
+						else
+						{
+							if (bankKeyB == "liters")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									if (vsiKey == "avgas")
+									{
+										targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty4);
+									}
+									else
+									{
+										if (vsiKey == "jeta")
+										{
+											targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty4);
+										}
+									}
+								}
+								else
+								{
+									targetValue = (double) (FuelData.data.FuelQty4 * 3.785409927368164);
+								}
+							}
+							else
+							{
+								if (bankKeyB == "kilograms")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										if (vsiKey == "avgas")
+										{
+											targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty4);
+										}
+										else
+										{
+											if (vsiKey == "jeta")
+											{
+												targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty4);
+											}
+										}
+									}
+									else
+									{
+										if (vsiKey == "avgas")
+										{
+											targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4) * 2.200000047683716);
+										}
+										else
+										{
+											if (vsiKey == "jeta")
+											{
+												targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4) * 2.200000047683716);
+											}
+										}
+									}
+								}
+								else
+								{
+									if (bankKeyB == "gallons")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											targetValue = (double) FuelData.data.FuelQty4;
+										}
+										else
+										{
+											if (vsiKey == "avgas")
+											{
+												targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4);
+											}
+											else
+											{
+												if (vsiKey == "jeta")
+												{
+													targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4);
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+					else
+					{
+						if (airspeedKey == "ETI 790B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						{
+							if (bankKeyB == "pounds")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									if (vsiKey == "avgas")
+									{
+										targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty5);
+									}
+									else
+									{
+										if (vsiKey == "jeta")
+										{
+											targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty5);
+										}
+									}
+								}
+								else
+								{
+									targetValue = (double) FuelData.data.FuelQty5;
+								}
+							}
+							else
+							{
+								if (bankKeyB == "liters")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										if (vsiKey == "avgas")
+										{
+											targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty5);
+										}
+										else
+										{
+											if (vsiKey == "jeta")
+											{
+												targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty5);
+											}
+										}
+									}
+									else
+									{
+										targetValue = (double) (FuelData.data.FuelQty5 * 3.785409927368164);
+									}
+								}
+								else
+								{
+									if (bankKeyB == "kilograms")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											if (vsiKey == "avgas")
+											{
+												targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty5);
+											}
+											else
+											{
+												if (vsiKey == "jeta")
+												{
+													targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty5);
+												}
+											}
+										}
+										else
+										{
+											if (vsiKey == "avgas")
+											{
+												targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5) * 2.200000047683716);
+											}
+											else
+											{
+												if (vsiKey == "jeta")
+												{
+													targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5) * 2.200000047683716);
+												}
+											}
+										}
+									}
+									else
+									{
+										if (bankKeyB == "gallons")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												targetValue = (double) FuelData.data.FuelQty5;
+											}
+											else
+											{
+												if (vsiKey == "avgas")
+												{
+													targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5);
+												}
+												else
+												{
+													if (vsiKey == "jeta")
+													{
+														targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5);
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+						else
+						{
+							if (airspeedKey == "ETI 790C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							{
+								if (bankKeyB == "pounds")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										if (vsiKey == "avgas")
+										{
+											targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty6);
+										}
+										else
+										{
+											if (vsiKey == "jeta")
+											{
+												targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty6);
+											}
+										}
+									}
+									else
+									{
+										targetValue = (double) FuelData.data.FuelQty6;
+									}
+								}
+								else
+								{
+									if (bankKeyB == "liters")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											if (vsiKey == "avgas")
+											{
+												targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty6);
+											}
+											else
+											{
+												if (vsiKey == "jeta")
+												{
+													targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty6);
+												}
+											}
+										}
+										else
+										{
+											targetValue = (double) (FuelData.data.FuelQty6 * 3.785409927368164);
+										}
+									}
+									else
+									{
+										if (bankKeyB == "kilograms")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												if (vsiKey == "avgas")
+												{
+													targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty6);
+												}
+												else
+												{
+													if (vsiKey == "jeta")
+													{
+														targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty6);
+													}
+												}
+											}
+											else
+											{
+												if (vsiKey == "avgas")
+												{
+													targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6) * 2.200000047683716);
+												}
+												else
+												{
+													if (vsiKey == "jeta")
+													{
+														targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6) * 2.200000047683716);
+													}
+												}
+											}
+										}
+										else
+										{
+											if (bankKeyB == "gallons")
+											{
+												if (MiscData.data.Simulator == "MSFS")
+												{
+													targetValue = (double) FuelData.data.FuelQty6;
+												}
+												else
+												{
+													if (vsiKey == "avgas")
+													{
+														targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6);
+													}
+													else
+													{
+														if (vsiKey == "jeta")
+														{
+															targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6);
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+							else
+							{
+								if (airspeedKey == "ETI 791B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								{
+									if (bankKeyB == "pounds")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											if (vsiKey == "avgas")
+											{
+												targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty7);
+											}
+											else
+											{
+												if (vsiKey == "jeta")
+												{
+													targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty7);
+												}
+											}
+										}
+										else
+										{
+											targetValue = (double) FuelData.data.FuelQty7;
+										}
+									}
+									else
+									{
+										if (bankKeyB == "liters")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												if (vsiKey == "avgas")
+												{
+													targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty7);
+												}
+												else
+												{
+													if (vsiKey == "jeta")
+													{
+														targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty7);
+													}
+												}
+											}
+											else
+											{
+												targetValue = (double) (FuelData.data.FuelQty7 * 3.785409927368164);
+											}
+										}
+										else
+										{
+											if (bankKeyB == "kilograms")
+											{
+												if (MiscData.data.Simulator == "MSFS")
+												{
+													if (vsiKey == "avgas")
+													{
+														targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty7);
+													}
+													else
+													{
+														if (vsiKey == "jeta")
+														{
+															targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty7);
+														}
+													}
+												}
+												else
+												{
+													if (vsiKey == "avgas")
+													{
+														targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7) * 2.200000047683716);
+													}
+													else
+													{
+														if (vsiKey == "jeta")
+														{
+															targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7) * 2.200000047683716);
+														}
+													}
+												}
+											}
+											else
+											{
+												if (bankKeyB == "gallons")
+												{
+													if (MiscData.data.Simulator == "MSFS")
+													{
+														targetValue = (double) FuelData.data.FuelQty7;
+													}
+													else
+													{
+														if (vsiKey == "avgas")
+														{
+															targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7);
+														}
+														else
+														{
+															if (vsiKey == "jeta")
+															{
+																targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7);
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+								else
+								{
+									if (airspeedKey == "ETI 792B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									{
+										if (bankKeyB == "pounds")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												if (vsiKey == "avgas")
+												{
+													targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty8);
+												}
+												else
+												{
+													if (vsiKey == "jeta")
+													{
+														targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty8);
+													}
+												}
+											}
+											else
+											{
+												targetValue = (double) FuelData.data.FuelQty8;
+											}
+										}
+										else
+										{
+											if (bankKeyB == "liters")
+											{
+												if (MiscData.data.Simulator == "MSFS")
+												{
+													if (vsiKey == "avgas")
+													{
+														targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty8);
+													}
+													else
+													{
+														if (vsiKey == "jeta")
+														{
+															targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty8);
+														}
+													}
+												}
+												else
+												{
+													targetValue = (double) (FuelData.data.FuelQty8 * 3.785409927368164);
+												}
+											}
+											else
+											{
+												if (bankKeyB == "kilograms")
+												{
+													if (MiscData.data.Simulator == "MSFS")
+													{
+														if (vsiKey == "avgas")
+														{
+															targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty8);
+														}
+														else
+														{
+															if (vsiKey == "jeta")
+															{
+																targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty8);
+															}
+														}
+													}
+													else
+													{
+														if (vsiKey == "avgas")
+														{
+															targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8) * 2.200000047683716);
+														}
+														else
+														{
+															if (vsiKey == "jeta")
+															{
+																targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8) * 2.200000047683716);
+															}
+														}
+													}
+												}
+												else
+												{
+													if (bankKeyB == "gallons")
+													{
+														if (MiscData.data.Simulator == "MSFS")
+														{
+															targetValue = (double) FuelData.data.FuelQty8;
+														}
+														else
+														{
+															if (vsiKey == "avgas")
+															{
+																targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8);
+															}
+															else
+															{
+																if (vsiKey == "jeta")
+																{
+																	targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8);
+																}
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			aileronIndex = defaultStepping;
+			throttleTarget = (targetValue - currentValue) / (double) aileronIndex;
+		}
+		else
+		{
+			aileronIndex = 0;
+			throttleTarget = (double) 0;
+		}
+		targetValue = (double) 0;
+		currentValue = brakeSlider.Value;
+		if (pressureKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			if (rpmKey == "pounds")
+			{
+				if (MiscData.data.Simulator == "MSFS")
+				{
+					if (oilKey == "avgas")
+					{
+						targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty1);
+					}
+					else
+					{
+						if (oilKey == "jeta")
+						{
+							targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty1);
+						}
+					}
+				}
+				else
+				{
+					targetValue = (double) FuelData.data.FuelQty1;
+				}
+			}
+			else
+			{
+				if (rpmKey == "liters")
+				{
+					if (MiscData.data.Simulator == "MSFS")
+					{
+						if (oilKey == "avgas")
+						{
+							targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty1);
+						}
+						else
+						{
+							if (oilKey == "jeta")
+							{
+								targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty1);
+							}
+						}
+					}
+					else
+					{
+						targetValue = (double) (FuelData.data.FuelQty1 * 3.785409927368164);
+					}
+				}
+				else
+				{
+					if (rpmKey == "kilograms")
+					{
+						if (MiscData.data.Simulator == "MSFS")
+						{
+							if (oilKey == "avgas")
+							{
+								targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty1);
+							}
+							else
+							{
+								if (oilKey == "jeta")
+								{
+									targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty1);
+								}
+							}
+						}
+						else
+						{
+							if (oilKey == "avgas")
+							{
+								targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1) * 2.200000047683716);
+							}
+							else
+							{
+								if (oilKey == "jeta")
+								{
+									targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1) * 2.200000047683716);
+								}
+							}
+						}
+					}
+					else
+					{
+						if (rpmKey == "gallons")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								targetValue = (double) FuelData.data.FuelQty1;
+							}
+							else
+							{
+								if (oilKey == "avgas")
+								{
+									targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1);
+								}
+								else
+								{
+									if (oilKey == "jeta")
+									{
+										targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1);
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		else
+		{
+			if (pressureKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				if (rpmKey == "pounds")
+				{
+					if (MiscData.data.Simulator == "MSFS")
+					{
+						if (oilKey == "avgas")
+						{
+							targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty2);
+						}
+						else
+						{
+							if (oilKey == "jeta")
+							{
+								targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty2);
+							}
+						}
+					}
+					else
+					{
+						targetValue = (double) FuelData.data.FuelQty2;
+					}
+				}
+				else
+				{
+					if (rpmKey == "liters")
+					{
+						if (MiscData.data.Simulator == "MSFS")
+						{
+							if (oilKey == "avgas")
+							{
+								targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty2);
+							}
+							else
+							{
+								if (oilKey == "jeta")
+								{
+									targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty2);
+								}
+							}
+						}
+						else
+						{
+							targetValue = (double) (FuelData.data.FuelQty2 * 3.785409927368164);
+						}
+					}
+					else
+					{
+						if (rpmKey == "kilograms")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								if (oilKey == "avgas")
+								{
+									targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty2);
+								}
+								else
+								{
+									if (oilKey == "jeta")
+									{
+										targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty2);
+									}
+								}
+							}
+							else
+							{
+								if (oilKey == "avgas")
+								{
+									targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2) * 2.200000047683716);
+								}
+								else
+								{
+									if (oilKey == "jeta")
+									{
+										targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2) * 2.200000047683716);
+									}
+								}
+							}
+						}
+						else
+						{
+							if (rpmKey == "gallons")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									targetValue = (double) FuelData.data.FuelQty2;
+								}
+								else
+								{
+									if (oilKey == "avgas")
+									{
+										targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2);
+									}
+									else
+									{
+										if (oilKey == "jeta")
+										{
+											targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2);
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			else
+			{
+				if (pressureKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					if (rpmKey == "pounds")
+					{
+						if (MiscData.data.Simulator == "MSFS")
+						{
+							if (oilKey == "avgas")
+							{
+								targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty3);
+							}
+							else
+							{
+								if (oilKey == "jeta")
+								{
+									targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty3);
+								}
+							}
+						}
+						else
+						{
+							targetValue = (double) FuelData.data.FuelQty3;
+						}
+					}
+					else
+					{
+						if (rpmKey == "liters")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								if (oilKey == "avgas")
+								{
+									targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty3);
+								}
+								else
+								{
+									if (oilKey == "jeta")
+									{
+										targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty3);
+									}
+								}
+							}
+							else
+							{
+								targetValue = (double) (FuelData.data.FuelQty3 * 3.785409927368164);
+							}
+						}
+						else
+						{
+							if (rpmKey == "kilograms")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									if (oilKey == "avgas")
+									{
+										targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty3);
+									}
+									else
+									{
+										if (oilKey == "jeta")
+										{
+											targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty3);
+										}
+									}
+								}
+								else
+								{
+									if (oilKey == "avgas")
+									{
+										targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3) * 2.200000047683716);
+									}
+									else
+									{
+										if (oilKey == "jeta")
+										{
+											targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3) * 2.200000047683716);
+										}
+									}
+								}
+							}
+							else
+							{
+								if (rpmKey == "gallons")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										targetValue = (double) FuelData.data.FuelQty3;
+									}
+									else
+									{
+										if (oilKey == "avgas")
+										{
+											targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3);
+										}
+										else
+										{
+											if (oilKey == "jeta")
+											{
+												targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3);
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+				else
+				{
+					if (pressureKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						if (rpmKey == "pounds")
+						{
+							if (MiscData.data.Simulator == "MSFS")
+							{
+								if (oilKey == "avgas")
+								{
+									targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty4);
+								}
+								else
+								{
+									if (oilKey == "jeta")
+									{
+										targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty4);
+									}
+								}
+							}
+							else
+							{
+								targetValue = (double) FuelData.data.FuelQty4;
+							}
+						}
+						else
+						{
+							if (rpmKey == "liters")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									if (oilKey == "avgas")
+									{
+										targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty4);
+									}
+									else
+									{
+										if (oilKey == "jeta")
+										{
+											targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty4);
+										}
+									}
+								}
+								else
+								{
+									targetValue = (double) (FuelData.data.FuelQty4 * 3.785409927368164);
+								}
+							}
+							else
+							{
+								if (rpmKey == "kilograms")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										if (oilKey == "avgas")
+										{
+											targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty4);
+										}
+										else
+										{
+											if (oilKey == "jeta")
+											{
+												targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty4);
+											}
+										}
+									}
+									else
+									{
+										if (oilKey == "avgas")
+										{
+											targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4) * 2.200000047683716);
+										}
+										else
+										{
+											if (oilKey == "jeta")
+											{
+												targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4) * 2.200000047683716);
+											}
+										}
+									}
+								}
+								else
+								{
+									if (rpmKey == "gallons")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											targetValue = (double) FuelData.data.FuelQty4;
+										}
+										else
+										{
+											if (oilKey == "avgas")
+											{
+												targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4);
+											}
+											else
+											{
+												if (oilKey == "jeta")
+												{
+													targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4);
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+					else
+					{
+						if (pressureKey == "ETI 790B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						{
+							if (rpmKey == "pounds")
+							{
+								if (MiscData.data.Simulator == "MSFS")
+								{
+									if (oilKey == "avgas")
+									{
+										targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty5);
+									}
+									else
+									{
+										if (oilKey == "jeta")
+										{
+											targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty5);
+										}
+									}
+								}
+								else
+								{
+									targetValue = (double) FuelData.data.FuelQty5;
+								}
+							}
+							else
+							{
+								if (rpmKey == "liters")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										if (oilKey == "avgas")
+										{
+											targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty5);
+										}
+										else
+										{
+											if (oilKey == "jeta")
+											{
+												targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty5);
+											}
+										}
+									}
+									else
+									{
+										targetValue = (double) (FuelData.data.FuelQty5 * 3.785409927368164);
+									}
+								}
+								else
+								{
+									if (rpmKey == "kilograms")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											if (oilKey == "avgas")
+											{
+												targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty5);
+											}
+											else
+											{
+												if (oilKey == "jeta")
+												{
+													targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty5);
+												}
+											}
+										}
+										else
+										{
+											if (oilKey == "avgas")
+											{
+												targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5) * 2.200000047683716);
+											}
+											else
+											{
+												if (oilKey == "jeta")
+												{
+													targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5) * 2.200000047683716);
+												}
+											}
+										}
+									}
+									else
+									{
+										if (rpmKey == "gallons")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												targetValue = (double) FuelData.data.FuelQty5;
+											}
+											else
+											{
+												if (oilKey == "avgas")
+												{
+													targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5);
+												}
+												else
+												{
+													if (oilKey == "jeta")
+													{
+														targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5);
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+						else
+						{
+							if (pressureKey == "ETI 790C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							{
+								if (rpmKey == "pounds")
+								{
+									if (MiscData.data.Simulator == "MSFS")
+									{
+										if (oilKey == "avgas")
+										{
+											targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty6);
+										}
+										else
+										{
+											if (oilKey == "jeta")
+											{
+												targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty6);
+											}
+										}
+									}
+									else
+									{
+										targetValue = (double) FuelData.data.FuelQty6;
+									}
+								}
+								else
+								{
+									if (rpmKey == "liters")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											if (oilKey == "avgas")
+											{
+												targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty6);
+											}
+											else
+											{
+												if (oilKey == "jeta")
+												{
+													targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty6);
+												}
+											}
+										}
+										else
+										{
+											targetValue = (double) (FuelData.data.FuelQty6 * 3.785409927368164);
+										}
+									}
+									else
+									{
+										if (rpmKey == "kilograms")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												if (oilKey == "avgas")
+												{
+													targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty6);
+												}
+												else
+												{
+													if (oilKey == "jeta")
+													{
+														targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty6);
+													}
+												}
+											}
+											else
+											{
+												if (oilKey == "avgas")
+												{
+													targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6) * 2.200000047683716);
+												}
+												else
+												{
+													if (oilKey == "jeta")
+													{
+														targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6) * 2.200000047683716);
+													}
+												}
+											}
+										}
+										else
+										{
+											if (rpmKey == "gallons")
+											{
+												if (MiscData.data.Simulator == "MSFS")
+												{
+													targetValue = (double) FuelData.data.FuelQty6;
+												}
+												else
+												{
+													if (oilKey == "avgas")
+													{
+														targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6);
+													}
+													else
+													{
+														if (oilKey == "jeta")
+														{
+															targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6);
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+							else
+							{
+								if (pressureKey == "ETI 791B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								{
+									if (rpmKey == "pounds")
+									{
+										if (MiscData.data.Simulator == "MSFS")
+										{
+											if (oilKey == "avgas")
+											{
+												targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty7);
+											}
+											else
+											{
+												if (oilKey == "jeta")
+												{
+													targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty7);
+												}
+											}
+										}
+										else
+										{
+											targetValue = (double) FuelData.data.FuelQty7;
+										}
+									}
+									else
+									{
+										if (rpmKey == "liters")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												if (oilKey == "avgas")
+												{
+													targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty7);
+												}
+												else
+												{
+													if (oilKey == "jeta")
+													{
+														targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty7);
+													}
+												}
+											}
+											else
+											{
+												targetValue = (double) (FuelData.data.FuelQty7 * 3.785409927368164);
+											}
+										}
+										else
+										{
+											if (rpmKey == "kilograms")
+											{
+												if (MiscData.data.Simulator == "MSFS")
+												{
+													if (oilKey == "avgas")
+													{
+														targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty7);
+													}
+													else
+													{
+														if (oilKey == "jeta")
+														{
+															targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty7);
+														}
+													}
+												}
+												else
+												{
+													if (oilKey == "avgas")
+													{
+														targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7) * 2.200000047683716);
+													}
+													else
+													{
+														if (oilKey == "jeta")
+														{
+															targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7) * 2.200000047683716);
+														}
+													}
+												}
+											}
+											else
+											{
+												if (rpmKey == "gallons")
+												{
+													if (MiscData.data.Simulator == "MSFS")
+													{
+														targetValue = (double) FuelData.data.FuelQty7;
+													}
+													else
+													{
+														if (oilKey == "avgas")
+														{
+															targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7);
+														}
+														else
+														{
+															if (oilKey == "jeta")
+															{
+																targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7);
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+								else
+								{
+									if (pressureKey == "ETI 792B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									{
+										if (rpmKey == "pounds")
+										{
+											if (MiscData.data.Simulator == "MSFS")
+											{
+												if (oilKey == "avgas")
+												{
+													targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty8);
+												}
+												else
+												{
+													if (oilKey == "jeta")
+													{
+														targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty8);
+													}
+												}
+											}
+											else
+											{
+												targetValue = (double) FuelData.data.FuelQty8;
+											}
+										}
+										else
+										{
+											if (rpmKey == "liters")
+											{
+												if (MiscData.data.Simulator == "MSFS")
+												{
+													if (oilKey == "avgas")
+													{
+														targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty8);
+													}
+													else
+													{
+														if (oilKey == "jeta")
+														{
+															targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty8);
+														}
+													}
+												}
+												else
+												{
+													targetValue = (double) (FuelData.data.FuelQty8 * 3.785409927368164);
+												}
+											}
+											else
+											{
+												if (rpmKey == "kilograms")
+												{
+													if (MiscData.data.Simulator == "MSFS")
+													{
+														if (oilKey == "avgas")
+														{
+															targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty8);
+														}
+														else
+														{
+															if (oilKey == "jeta")
+															{
+																targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty8);
+															}
+														}
+													}
+													else
+													{
+														if (oilKey == "avgas")
+														{
+															targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8) * 2.200000047683716);
+														}
+														else
+														{
+															if (oilKey == "jeta")
+															{
+																targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8) * 2.200000047683716);
+															}
+														}
+													}
+												}
+												else
+												{
+													if (rpmKey == "gallons")
+													{
+														if (MiscData.data.Simulator == "MSFS")
+														{
+															targetValue = (double) FuelData.data.FuelQty8;
+														}
+														else
+														{
+															if (oilKey == "avgas")
+															{
+																targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8);
+															}
+															else
+															{
+																if (oilKey == "jeta")
+																{
+																	targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8);
+																}
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			elevatorIndex = defaultStepping;
+			flapValue = (targetValue - currentValue) / (double) elevatorIndex;
+		}
+		else
+		{
+			elevatorIndex = 0;
+			flapValue = (double) 0;
+		}
+		targetValue = (double) 0;
+		currentValue = gearSlider.Value;
+		if (voltKey == "avgas")
+		{
+			if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			{
+				targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600);
+			}
+			else
+			{
+				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					targetValue = (double) FuelData.data.FuelFlow1;
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
+					}
+					else
+					{
+						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						{
+							targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
+						}
+						else
+						{
+							if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							{
+								targetValue = (((double) FuelData.data.FuelFlow1) * 3600);
+							}
+							else
+							{
+								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								{
+									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow1);
+								}
+								else
+								{
+									if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									{
+										targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow1) * 3600);
+									}
+									else
+									{
+										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										{
+											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow1);
+										}
+										else
+										{
+											if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											{
+												targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600);
+											}
+											else
+											{
+												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												{
+													targetValue = (double) FuelData.data.FuelFlow2;
+												}
+												else
+												{
+													if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													{
+														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
+													}
+													else
+													{
+														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+														{
+															targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
+														}
+														else
+														{
+															if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+															{
+																targetValue = (((double) FuelData.data.FuelFlow2) * 3600);
+															}
+															else
+															{
+																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																{
+																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow2);
+																}
+																else
+																{
+																	if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																	{
+																		targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow2) * 3600);
+																	}
+																	else
+																	{
+																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																		{
+																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow2);
+																		}
+																		else
+																		{
+																			if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																			{
+																				targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600);
+																			}
+																			else
+																			{
+																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																				{
+																					targetValue = (double) FuelData.data.FuelFlow3;
+																				}
+																				else
+																				{
+																					if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																					{
+																						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
+																					}
+																					else
+																					{
+																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																						{
+																							targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
+																						}
+																						else
+																						{
+																							if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																							{
+																								targetValue = (((double) FuelData.data.FuelFlow3) * 3600);
+																							}
+																							else
+																							{
+																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																								{
+																									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow3);
+																								}
+																								else
+																								{
+																									if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																									{
+																										targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow3) * 3600);
+																									}
+																									else
+																									{
+																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																										{
+																											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow3);
+																										}
+																										else
+																										{
+																											if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																											{
+																												targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600);
+																											}
+																											else
+																											{
+																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																												{
+																													targetValue = (double) FuelData.data.FuelFlow4;
+																												}
+																												else
+																												{
+																													if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																													{
+																														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
+																													}
+																													else
+																													{
+																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																														{
+																															targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
+																														}
+																														else
+																														{
+																															if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																															{
+																																targetValue = (((double) FuelData.data.FuelFlow4) * 3600);
+																															}
+																															else
+																															{
+																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																{
+																																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow4);
+																																}
+																																else
+																																{
+																																	if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																	{
+																																		targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow4) * 3600);
+																																	}
+																																	else
+																																	{
+																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																		{
+																																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow4);
+																																		}
+																																	}
+																																}
+																															}
+																														}
+																													}
+																												}
+																											}
+																										}
+																									}
+																								}
+																							}
+																						}
+																					}
+																				}
+																			}
+																		}
+																	}
+																}
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		else
+		{
+			if (voltKey == "jeta")
+			{
+				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				{
+					targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600);
+				}
+				else
+				{
+					if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					{
+						targetValue = (double) FuelData.data.FuelFlow1;
+					}
+					else
+					{
+						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						{
+							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
+						}
+						else
+						{
+							if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							{
+								targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
+							}
+							else
+							{
+								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								{
+									targetValue = (((double) FuelData.data.FuelFlow1) * 3600);
+								}
+								else
+								{
+									if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									{
+										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow1);
+									}
+									else
+									{
+										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										{
+											targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow1) * 3600);
+										}
+										else
+										{
+											if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											{
+												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow1);
+											}
+											else
+											{
+												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												{
+													targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600);
+												}
+												else
+												{
+													if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													{
+														targetValue = (double) FuelData.data.FuelFlow2;
+													}
+													else
+													{
+														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+														{
+															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
+														}
+														else
+														{
+															if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+															{
+																targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
+															}
+															else
+															{
+																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																{
+																	targetValue = (((double) FuelData.data.FuelFlow2) * 3600);
+																}
+																else
+																{
+																	if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																	{
+																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow2);
+																	}
+																	else
+																	{
+																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																		{
+																			targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow2) * 3600);
+																		}
+																		else
+																		{
+																			if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																			{
+																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow2);
+																			}
+																			else
+																			{
+																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																				{
+																					targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600);
+																				}
+																				else
+																				{
+																					if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																					{
+																						targetValue = (double) FuelData.data.FuelFlow3;
+																					}
+																					else
+																					{
+																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																						{
+																							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
+																						}
+																						else
+																						{
+																							if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																							{
+																								targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
+																							}
+																							else
+																							{
+																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																								{
+																									targetValue = (((double) FuelData.data.FuelFlow3) * 3600);
+																								}
+																								else
+																								{
+																									if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																									{
+																										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow3);
+																									}
+																									else
+																									{
+																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																										{
+																											targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow3) * 3600);
+																										}
+																										else
+																										{
+																											if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																											{
+																												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow3);
+																											}
+																											else
+																											{
+																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																												{
+																													targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600);
+																												}
+																												else
+																												{
+																													if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																													{
+																														targetValue = (double) FuelData.data.FuelFlow4;
+																													}
+																													else
+																													{
+																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																														{
+																															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
+																														}
+																														else
+																														{
+																															if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																															{
+																																targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
+																															}
+																															else
+																															{
+																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																{
+																																	targetValue = (((double) FuelData.data.FuelFlow4) * 3600);
+																																}
+																																else
+																																{
+																																	if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																	{
+																																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow4);
+																																	}
+																																	else
+																																	{
+																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																		{
+																																			targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow4) * 3600);
+																																		}
+																																		else
+																																		{
+																																			if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																			{
+																																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow4);
+																																			}
+																																		}
+																																	}
+																																}
+																															}
+																														}
+																													}
+																												}
+																											}
+																										}
+																									}
+																								}
+																							}
+																						}
+																					}
+																				}
+																			}
+																		}
+																	}
+																}
+															}
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		if (currentValue != targetValue)
+		{
+			brakeIndex = defaultStepping;
+			trimValue = (targetValue - currentValue) / (double) brakeIndex;
+		}
+		else
+		{
+			brakeIndex = 0;
+			trimValue = (double) 0;
+		}
+		if (fuelGroup.Visible != !PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		{
+			fuelGroup.Visible = !PowerUtils.IsSwitchedOn(isDragging, autoScale);
+		}
+		if (InstrumentSettings.instrumentLighting == "Basic")
+		{
+			warningGroup.Visible = EnviroData.data.IsDark > (double) 0 && (InstrumentSettings.enableNightMode);
+		}
+		else
+		{
+			if (InstrumentSettings.instrumentLighting == "Advanced")
+			{
+				alarmGroup.Visible = EnviroData.data.IsDark > (double) 0 && (InstrumentSettings.enableNightMode);
+			}
+		}
+	}
+}
