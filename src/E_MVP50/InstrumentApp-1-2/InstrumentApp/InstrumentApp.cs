@@ -341,6 +341,7 @@ public sealed partial class FloatingToolForm : Form
 		if (Utility.InstrumentSettings.lockInstrument == true)
 		{
 			instrumentWidget.ContextMenuStrip = null;
+			isInstrumentLocked = true;
 		}
 		valueTimer.Interval = Utility.InstrumentSettings.valueReadInterval;
 		valueTimer.Enabled = true;

@@ -75,10 +75,4 @@ public sealed partial class FloatingToolForm : Form
     {
         this.exitMenuItem.Enabled = !this.lockMenuItem.Checked;
     }
-
-    [DllImport("user32.dll", EntryPoint = "SendMessage")]
-    public static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
-
-    [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
-    public static extern bool ReleaseCapture();
 }
