@@ -13,7 +13,7 @@ namespace PerpetuumSoft.Instrumentation.Model
 
 		internal event EventHandler Changed;
 
-		public IEnumerable<Element> Elements { get { return elements; } }
+		internal IEnumerable<Element> Elements { get { return elements; } }
 
 		// Reads a layout: root <Instrument>, one child per element, e.g. <Slider Name="THROTTLE_SLIDER" />.
 		public static Instrument Load(Stream stream)
@@ -47,7 +47,7 @@ namespace PerpetuumSoft.Instrumentation.Model
 		public string Name { get; internal set; }
 
 		// What the widget paints beside the name.
-		public abstract string Shown { get; }
+		internal abstract string Shown { get; }
 
 		protected void Set<T>(ref T field, T value)
 		{
@@ -63,21 +63,21 @@ namespace PerpetuumSoft.Instrumentation.Model
 	{
 		private bool visible = true;
 		public bool Visible { get { return visible; } set { Set(ref visible, value); } }
-		public override string Shown { get { return visible ? "shown" : "hidden"; } }
+		internal override string Shown { get { return visible ? "shown" : "hidden"; } }
 	}
 
 	public class Slider : Element
 	{
 		private double value;
 		public double Value { get { return value; } set { Set(ref this.value, value); } }
-		public override string Shown { get { return value.ToString("0.##"); } }
+		internal override string Shown { get { return value.ToString("0.##"); } }
 	}
 
 	public class Label : Element
 	{
 		private string text = "";
 		public string Text { get { return text; } set { Set(ref text, value); } }
-		public override string Shown { get { return "\"" + text + "\""; } }
+		internal override string Shown { get { return "\"" + text + "\""; } }
 	}
 
 	public class Scale : Element
@@ -85,7 +85,7 @@ namespace PerpetuumSoft.Instrumentation.Model
 		private double minimum, maximum = 100;
 		public double Minimum { get { return minimum; } set { Set(ref minimum, value); } }
 		public double Maximum { get { return maximum; } set { Set(ref maximum, value); } }
-		public override string Shown { get { return minimum.ToString("0.##") + " .. " + maximum.ToString("0.##"); } }
+		internal override string Shown { get { return minimum.ToString("0.##") + " .. " + maximum.ToString("0.##"); } }
 	}
 
 	public class RingSector : Element
@@ -93,7 +93,7 @@ namespace PerpetuumSoft.Instrumentation.Model
 		private double startAngle, sweepAngle;
 		public double StartAngle { get { return startAngle; } set { Set(ref startAngle, value); } }
 		public double SweepAngle { get { return sweepAngle; } set { Set(ref sweepAngle, value); } }
-		public override string Shown { get { return "from " + startAngle.ToString("0.#") + " sweep " + sweepAngle.ToString("0.#"); } }
+		internal override string Shown { get { return "from " + startAngle.ToString("0.#") + " sweep " + sweepAngle.ToString("0.#"); } }
 	}
 
 	public class RangedLevel : Element
@@ -101,6 +101,6 @@ namespace PerpetuumSoft.Instrumentation.Model
 		private double minLimit, maxLimit;
 		public double MinLimit { get { return minLimit; } set { Set(ref minLimit, value); } }
 		public double MaxLimit { get { return maxLimit; } set { Set(ref maxLimit, value); } }
-		public override string Shown { get { return minLimit.ToString("0.##") + " .. " + maxLimit.ToString("0.##"); } }
+		internal override string Shown { get { return minLimit.ToString("0.##") + " .. " + maxLimit.ToString("0.##"); } }
 	}
 }
