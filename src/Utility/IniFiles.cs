@@ -53,6 +53,10 @@ namespace Utility
 				if (text.StartsWith("[") && text.EndsWith("]"))
 				{
 					inSection = string.Equals(text.Substring(1, text.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
+					if (inSection && end < 0)
+					{
+						end = i + 1;
+					}
 				}
 				else if (inSection && text.Length > 0)
 				{
@@ -62,10 +66,6 @@ namespace Utility
 					{
 						return i;
 					}
-				}
-				if (inSection && end < 0)
-				{
-					end = i + 1;
 				}
 			}
 			return -1;

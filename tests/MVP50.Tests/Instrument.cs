@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using MemoryMap;
+using MemoryMapComponent;
 using PerpetuumSoft.Instrumentation.Windows.Forms;
 using Utility;
 using Xunit;
@@ -44,14 +45,22 @@ static class Instrument
 
 	public static void ClearSharedMemory()
 	{
-		AcfSystemsData.openOrCreate(); AcfSystemsData.initialize(); AcfSystemsData.data = default(AcfSystemsData.Values); AcfSystemsData.write();
-		FlightData.openOrCreate(); FlightData.initialize(); FlightData.data = default(FlightData.Values); FlightData.write();
-		EngineData.openOrCreate(); EngineData.initialize(); EngineData.data = default(EngineData.Values); EngineData.write();
-		AnnunciatorData.openOrCreate(); AnnunciatorData.initialize(); AnnunciatorData.data = default(AnnunciatorData.Values); AnnunciatorData.write();
-		FuelData.openOrCreate(); FuelData.initialize(); FuelData.data = default(FuelData.Values); FuelData.write();
-		SwitchesData.openOrCreate(); SwitchesData.initialize(); SwitchesData.data = default(SwitchesData.Values); SwitchesData.write();
-		EnviroData.openOrCreate(); EnviroData.initialize(); EnviroData.data = default(EnviroData.Values); EnviroData.write();
-		MiscData.openOrCreate(); MiscData.initialize(); MiscData.data = default(MiscData.Values); MiscData.write();
+		Clear<AcfSystemsData.Values>();
+		Clear<FlightData.Values>();
+		Clear<EngineData.Values>();
+		Clear<AnnunciatorData.Values>();
+		Clear<FuelData.Values>();
+		Clear<SwitchesData.Values>();
+		Clear<EnviroData.Values>();
+		Clear<MiscData.Values>();
+	}
+
+	private static void Clear<T>() where T : struct
+	{
+		SharedBlock<T>.openOrCreate();
+		SharedBlock<T>.initialize();
+		SharedBlock<T>.data = default(T);
+		SharedBlock<T>.write();
 	}
 
 	public static void PowerOn()
