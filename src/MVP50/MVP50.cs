@@ -211,7 +211,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (gearKey == "Nm")
 				{
-					targetValue = (double) (EngineData.data.Torque1 * 0.7375621795654297);
+					targetValue = (double) (EngineData.data.Torque1 * 1.3558180332183838);
 				}
 			}
 		}
@@ -227,7 +227,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (gearKey == "Nm")
 					{
-						targetValue = (double) (EngineData.data.Torque2 * 0.7375621795654297);
+						targetValue = (double) (EngineData.data.Torque2 * 1.3558180332183838);
 					}
 				}
 			}
@@ -243,7 +243,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					{
 						if (gearKey == "Nm")
 						{
-							targetValue = (double) (EngineData.data.Torque3 * 0.7375621795654297);
+							targetValue = (double) (EngineData.data.Torque3 * 1.3558180332183838);
 						}
 					}
 				}
@@ -259,7 +259,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						{
 							if (gearKey == "Nm")
 							{
-								targetValue = (double) (EngineData.data.Torque4 * 0.7375621795654297);
+								targetValue = (double) (EngineData.data.Torque4 * 1.3558180332183838);
 							}
 						}
 					}
@@ -365,7 +365,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (propKey == "KPa")
 				{
-					targetValue = (double) (FuelData.data.FuelPressure1 * 68.94760131835938);
+					targetValue = (double) (FuelData.data.FuelPressure1 * 6.8947601318359375);
 				}
 				else
 				{
@@ -388,7 +388,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (propKey == "KPa")
 					{
-						targetValue = (double) (FuelData.data.FuelPressure2 * 68.94760131835938);
+						targetValue = (double) (FuelData.data.FuelPressure2 * 6.8947601318359375);
 					}
 					else
 					{
@@ -411,7 +411,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					{
 						if (propKey == "KPa")
 						{
-							targetValue = (double) (FuelData.data.FuelPressure3 * 68.94760131835938);
+							targetValue = (double) (FuelData.data.FuelPressure3 * 6.8947601318359375);
 						}
 						else
 						{
@@ -434,7 +434,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						{
 							if (propKey == "KPa")
 							{
-								targetValue = (double) (FuelData.data.FuelPressure4 * 68.94760131835938);
+								targetValue = (double) (FuelData.data.FuelPressure4 * 6.8947601318359375);
 							}
 							else
 							{
@@ -470,7 +470,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (fuelKey == "KPa")
 				{
-					targetValue = (double) (EngineData.data.OilPress1 * 68.94760131835938);
+					targetValue = (double) (EngineData.data.OilPress1 * 6.8947601318359375);
 				}
 				else
 				{
@@ -493,7 +493,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (fuelKey == "KPa")
 					{
-						targetValue = (double) (EngineData.data.OilPress2 * 68.94760131835938);
+						targetValue = (double) (EngineData.data.OilPress2 * 6.8947601318359375);
 					}
 					else
 					{
@@ -516,7 +516,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					{
 						if (fuelKey == "KPa")
 						{
-							targetValue = (double) (EngineData.data.OilPress3 * 68.94760131835938);
+							targetValue = (double) (EngineData.data.OilPress3 * 6.8947601318359375);
 						}
 						else
 						{
@@ -539,7 +539,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						{
 							if (fuelKey == "KPa")
 							{
-								targetValue = (double) (EngineData.data.OilPress4 * 68.94760131835938);
+								targetValue = (double) (EngineData.data.OilPress4 * 6.8947601318359375);
 							}
 							else
 							{

@@ -74,14 +74,22 @@ public class JobTests
 			Assert.Equal(650, form.Slider("THROTTLE_SLIDER"), 3);
 			Assert.Equal("650", form.Label("THROTTLE_LABEL"));
 			Assert.Equal("92.5", form.Label("PROP_LABEL"));
-			Assert.Equal(1500 * 0.7375621795654297, form.Slider("MIXTURE_SLIDER"), 3);
+			Assert.Equal(1500 * 1.3558179483, form.Slider("MIXTURE_SLIDER"), 3);
 			Assert.Equal("2200", form.Label("FLAPS_LABEL"));
 			Assert.Equal(30 * 0.0689475729, form.Slider("TRIM_SLIDER"), 3);
-			Assert.Equal(80 * 68.94760131835938, form.Slider("RUDDER_SLIDER"), 3);
+			Assert.Equal(80 * 6.89475729, form.Slider("RUDDER_SLIDER"), 3);
 			Assert.Equal("75", form.Label("AILERON_LABEL"));
 			Assert.Equal(100 * 3.785409927368164, form.Slider("ELEVATOR_SLIDER"), 3);
 			Assert.Equal(Conv.GALtoKGJetA1(40) * 2.200000047683716, form.Slider("BRAKE_SLIDER"), 3);
 			Assert.Equal("210.0", form.Label("GEAR_LABEL"));
+		}
+		using (FloatingToolForm form = Instrument.Open(Engine2 + "[ACV]\nSensor Type=KPa\n"))
+		{
+			FuelData.data.FuelPressure2 = 30;
+			FuelData.write();
+			Instrument.Until(() => form.Label("TRIM_LABEL") == "206.8");
+			Instrument.Run(500);
+			Assert.Equal("206.8", form.Label("TRIM_LABEL"));
 		}
 	}
 
