@@ -20,7 +20,7 @@ partial class FloatingToolForm
 		this.firstSeparator = new System.Windows.Forms.ToolStripSeparator();
 		this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.secondSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.hideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.valueTimer = new System.Windows.Forms.Timer(this.components);
 		this.refreshTimer = new System.Windows.Forms.Timer(this.components);
 		this.contextMenu.SuspendLayout();
@@ -42,7 +42,7 @@ partial class FloatingToolForm
 			this.firstSeparator,
 			this.exitMenuItem,
 			this.secondSeparator,
-			this.hideMenuItem});
+			this.settingsMenuItem});
 		this.contextMenu.Name = "contextMenu";
 		this.zoomMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.resetMenuItem});
@@ -61,9 +61,9 @@ partial class FloatingToolForm
 		this.exitMenuItem.Text = "Exit";
 		this.exitMenuItem.Click += new System.EventHandler(this.CloseForm);
 		this.secondSeparator.Name = "secondSeparator";
-		this.hideMenuItem.Name = "hideMenuItem";
-		this.hideMenuItem.Text = "Settings...";
-		this.hideMenuItem.Click += new System.EventHandler(this.OpenSettings);
+		this.settingsMenuItem.Name = "settingsMenuItem";
+		this.settingsMenuItem.Text = "Settings...";
+		this.settingsMenuItem.Click += new System.EventHandler(this.OpenSettings);
 		//
 		// valueTimer
 		//

@@ -46,24 +46,24 @@ public sealed partial class FloatingToolForm : Form
 
     private void HandleZoomKeys(object sender, KeyEventArgs e)
     {
-        double num = 0.0;
+        double zoomStep = 0.0;
         if (e.KeyCode == Keys.Add)
         {
-            num = 0.0075;
+            zoomStep = 0.0075;
         }
         else if (e.KeyCode == Keys.Subtract)
         {
-            num = -0.0075;
+            zoomStep = -0.0075;
         }
-        this.opacity += num;
-        this.ApplyZoom(this.opacity);
+        this.zoom += zoomStep;
+        this.ApplyZoom(this.zoom);
         this.SaveWindowState();
     }
 
     private void ResetZoom(object sender, EventArgs e)
     {
-        this.opacity = 1.0;
-        this.ApplyZoom(this.opacity);
+        this.zoom = 1.0;
+        this.ApplyZoom(this.zoom);
     }
 
     private void CloseForm(object sender, EventArgs e)

@@ -71,73 +71,73 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		double targetValue = (double) 0;
 		double currentValue = throttleSlider.Value;
-		if (fuelUnitKey == "ETI 790" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (fuelUnitKey == "ETI 790" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp1);
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 790" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (fuelUnitKey == "ETI 790" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp1);
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 790" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (fuelUnitKey == "ETI 790" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) EngineData.data.InterTurbineTemp1;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 791" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (fuelUnitKey == "ETI 791" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp2);
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 791" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						if (fuelUnitKey == "ETI 791" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp2);
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 791" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							if (fuelUnitKey == "ETI 791" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = (double) EngineData.data.InterTurbineTemp2;
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 792" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								if (fuelUnitKey == "ETI 792" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp3);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 792" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									if (fuelUnitKey == "ETI 792" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp3);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 792" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										if (fuelUnitKey == "ETI 792" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = (double) EngineData.data.InterTurbineTemp3;
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 793" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											if (fuelUnitKey == "ETI 793" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp4);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 793" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												if (fuelUnitKey == "ETI 793" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp4);
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 793" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													if (fuelUnitKey == "ETI 793" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = (double) EngineData.data.InterTurbineTemp4;
 													}
@@ -164,25 +164,25 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = propSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			targetValue = (double) EngineData.data.N1Percent1;
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = (double) EngineData.data.N1Percent2;
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) EngineData.data.N1Percent3;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = (double) EngineData.data.N1Percent4;
 					}
@@ -201,7 +201,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = mixtureSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			if (gearKey == "ftlb")
 			{
@@ -217,7 +217,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				if (gearKey == "ftlb")
 				{
@@ -233,7 +233,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					if (gearKey == "ftlb")
 					{
@@ -249,7 +249,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						if (gearKey == "ftlb")
 						{
@@ -278,7 +278,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = flapsSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			if (bankKey == "RPM")
 			{
@@ -294,7 +294,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				if (bankKey == "RPM")
 				{
@@ -310,7 +310,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					if (bankKey == "RPM")
 					{
@@ -326,7 +326,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						if (bankKey == "RPM")
 						{
@@ -565,73 +565,73 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		targetValue = (double) 0;
 		currentValue = aileronSlider.Value;
-		if (fuelUnitKey == "ETI 790" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (fuelUnitKey == "ETI 790" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp1);
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 790" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (fuelUnitKey == "ETI 790" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp1);
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 790" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (fuelUnitKey == "ETI 790" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) EngineData.data.OilTemp1;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 791" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (fuelUnitKey == "ETI 791" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp2);
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 791" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						if (fuelUnitKey == "ETI 791" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp2);
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 791" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							if (fuelUnitKey == "ETI 791" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = (double) EngineData.data.OilTemp2;
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 792" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								if (fuelUnitKey == "ETI 792" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp3);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 792" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									if (fuelUnitKey == "ETI 792" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp3);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 792" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										if (fuelUnitKey == "ETI 792" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = (double) EngineData.data.OilTemp3;
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 793" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											if (fuelUnitKey == "ETI 793" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp4);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 793" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												if (fuelUnitKey == "ETI 793" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp4);
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 793" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													if (fuelUnitKey == "ETI 793" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = (double) EngineData.data.OilTemp4;
 													}
@@ -658,7 +658,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		targetValue = (double) 0;
 		currentValue = elevatorSlider.Value;
-		if (airspeedKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (airspeedKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			if (bankKeyB == "pounds")
 			{
@@ -766,7 +766,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (airspeedKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (airspeedKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				if (bankKeyB == "pounds")
 				{
@@ -874,7 +874,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (airspeedKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (airspeedKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					if (bankKeyB == "pounds")
 					{
@@ -982,7 +982,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (airspeedKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (airspeedKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						if (bankKeyB == "pounds")
 						{
@@ -1090,7 +1090,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (airspeedKey == "ETI 790B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						if (airspeedKey == "ETI 790B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							if (bankKeyB == "pounds")
 							{
@@ -1198,7 +1198,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (airspeedKey == "ETI 790C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							if (airspeedKey == "ETI 790C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								if (bankKeyB == "pounds")
 								{
@@ -1306,7 +1306,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (airspeedKey == "ETI 791B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								if (airspeedKey == "ETI 791B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									if (bankKeyB == "pounds")
 									{
@@ -1414,7 +1414,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (airspeedKey == "ETI 792B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									if (airspeedKey == "ETI 792B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										if (bankKeyB == "pounds")
 										{
@@ -1539,7 +1539,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		targetValue = (double) 0;
 		currentValue = brakeSlider.Value;
-		if (pressureKey == "ETI 790" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (pressureKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			if (rpmKey == "pounds")
 			{
@@ -1647,7 +1647,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (pressureKey == "ETI 791" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (pressureKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				if (rpmKey == "pounds")
 				{
@@ -1755,7 +1755,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (pressureKey == "ETI 792" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (pressureKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					if (rpmKey == "pounds")
 					{
@@ -1863,7 +1863,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (pressureKey == "ETI 793" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (pressureKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						if (rpmKey == "pounds")
 						{
@@ -1971,7 +1971,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (pressureKey == "ETI 790B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						if (pressureKey == "ETI 790B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							if (rpmKey == "pounds")
 							{
@@ -2079,7 +2079,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (pressureKey == "ETI 790C" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							if (pressureKey == "ETI 790C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								if (rpmKey == "pounds")
 								{
@@ -2187,7 +2187,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (pressureKey == "ETI 791B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								if (pressureKey == "ETI 791B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									if (rpmKey == "pounds")
 									{
@@ -2295,7 +2295,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (pressureKey == "ETI 792B" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									if (pressureKey == "ETI 792B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										if (rpmKey == "pounds")
 										{
@@ -2422,193 +2422,193 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		currentValue = gearSlider.Value;
 		if (voltKey == "avgas")
 		{
-			if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+			if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600);
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) FuelData.data.FuelFlow1;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = (((double) FuelData.data.FuelFlow1) * 3600);
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow1);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow1) * 3600);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow1);
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = (double) FuelData.data.FuelFlow2;
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
 													}
 													else
 													{
-														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 														{
 															targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
 														}
 														else
 														{
-															if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+															if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 															{
 																targetValue = (((double) FuelData.data.FuelFlow2) * 3600);
 															}
 															else
 															{
-																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																{
 																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow2);
 																}
 																else
 																{
-																	if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																	if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																	{
 																		targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow2) * 3600);
 																	}
 																	else
 																	{
-																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																		{
 																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow2);
 																		}
 																		else
 																		{
-																			if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																			if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																			{
 																				targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600);
 																			}
 																			else
 																			{
-																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																				{
 																					targetValue = (double) FuelData.data.FuelFlow3;
 																				}
 																				else
 																				{
-																					if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																					if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																					{
 																						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
 																					}
 																					else
 																					{
-																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																						{
 																							targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
 																						}
 																						else
 																						{
-																							if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																							if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																							{
 																								targetValue = (((double) FuelData.data.FuelFlow3) * 3600);
 																							}
 																							else
 																							{
-																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																								{
 																									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow3);
 																								}
 																								else
 																								{
-																									if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																									if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																									{
 																										targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow3) * 3600);
 																									}
 																									else
 																									{
-																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																										{
 																											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow3);
 																										}
 																										else
 																										{
-																											if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																											if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																											{
 																												targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600);
 																											}
 																											else
 																											{
-																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																												{
 																													targetValue = (double) FuelData.data.FuelFlow4;
 																												}
 																												else
 																												{
-																													if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																													if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																													{
 																														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
 																													}
 																													else
 																													{
-																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																														{
 																															targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
 																														}
 																														else
 																														{
-																															if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																															if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																															{
 																																targetValue = (((double) FuelData.data.FuelFlow4) * 3600);
 																															}
 																															else
 																															{
-																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																{
 																																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow4);
 																																}
 																																else
 																																{
-																																	if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																	if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																	{
 																																		targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow4) * 3600);
 																																	}
 																																	else
 																																	{
-																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																		{
 																																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow4);
 																																		}
@@ -2648,193 +2648,193 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		{
 			if (voltKey == "jeta")
 			{
-				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600);
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+					if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = (double) FuelData.data.FuelFlow1;
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+							if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = (((double) FuelData.data.FuelFlow1) * 3600);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+									if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow1);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow1) * 3600);
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+											if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow1);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600);
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+													if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = (double) FuelData.data.FuelFlow2;
 													}
 													else
 													{
-														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 														{
 															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
 														}
 														else
 														{
-															if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+															if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 															{
 																targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
 															}
 															else
 															{
-																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																{
 																	targetValue = (((double) FuelData.data.FuelFlow2) * 3600);
 																}
 																else
 																{
-																	if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																	if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																	{
 																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow2);
 																	}
 																	else
 																	{
-																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																		{
 																			targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow2) * 3600);
 																		}
 																		else
 																		{
-																			if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																			if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																			{
 																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow2);
 																			}
 																			else
 																			{
-																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																				{
 																					targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600);
 																				}
 																				else
 																				{
-																					if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																					if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																					{
 																						targetValue = (double) FuelData.data.FuelFlow3;
 																					}
 																					else
 																					{
-																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																						{
 																							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
 																						}
 																						else
 																						{
-																							if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																							if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																							{
 																								targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
 																							}
 																							else
 																							{
-																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																								{
 																									targetValue = (((double) FuelData.data.FuelFlow3) * 3600);
 																								}
 																								else
 																								{
-																									if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																									if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																									{
 																										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow3);
 																									}
 																									else
 																									{
-																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																										{
 																											targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow3) * 3600);
 																										}
 																										else
 																										{
-																											if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																											if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																											{
 																												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow3);
 																											}
 																											else
 																											{
-																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																												{
 																													targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600);
 																												}
 																												else
 																												{
-																													if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																													if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																													{
 																														targetValue = (double) FuelData.data.FuelFlow4;
 																													}
 																													else
 																													{
-																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																														{
 																															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
 																														}
 																														else
 																														{
-																															if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																															if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																															{
 																																targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
 																															}
 																															else
 																															{
-																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																{
 																																	targetValue = (((double) FuelData.data.FuelFlow4) * 3600);
 																																}
 																																else
 																																{
-																																	if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																	if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																	{
 																																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow4);
 																																	}
 																																	else
 																																	{
-																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																		{
 																																			targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow4) * 3600);
 																																		}
 																																		else
 																																		{
-																																			if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(isDragging, autoScale))
+																																			if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																			{
 																																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow4);
 																																			}
@@ -2881,9 +2881,9 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			brakeIndex = 0;
 			trimValue = (double) 0;
 		}
-		if (fuelGroup.Visible != !PowerUtils.IsSwitchedOn(isDragging, autoScale))
+		if (fuelGroup.Visible != !PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
-			fuelGroup.Visible = !PowerUtils.IsSwitchedOn(isDragging, autoScale);
+			fuelGroup.Visible = !PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired);
 		}
 		if (InstrumentSettings.instrumentLighting == "Basic")
 		{

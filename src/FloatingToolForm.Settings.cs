@@ -20,20 +20,20 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni("P01", "Air Cooler Fan1") != null)
         {
-            autoScale = Convert.ToBoolean(IniFiles.ReadInstrumentIni("P01", "Air Cooler Fan1"));
+            avionicsRequired = Convert.ToBoolean(IniFiles.ReadInstrumentIni("P01", "Air Cooler Fan1"));
         }
         else
         {
-            autoScale = true;
+            avionicsRequired = true;
         }
 
         if (IniFiles.ReadInstrumentIni("P01", "Air Cooler Fan2") != null)
         {
-            isDragging = Convert.ToBoolean(IniFiles.ReadInstrumentIni("P01", "Air Cooler Fan2"));
+            batteryRequired = Convert.ToBoolean(IniFiles.ReadInstrumentIni("P01", "Air Cooler Fan2"));
         }
         else
         {
-            isDragging = true;
+            batteryRequired = true;
         }
 
         var Instr = instrumentWidget.Instrument;

@@ -47,7 +47,7 @@ public sealed partial class FloatingToolForm : Form
 	private Slider vsiSlider;
 	private Slider bankSlider;
 	private Slider pitchSlider;
-	private bool isDragging;
+	private bool batteryRequired;
 	private double rollValue;
 	private int rollIndex;
 	private double rollTarget;
@@ -153,7 +153,7 @@ public sealed partial class FloatingToolForm : Form
 	private System.Windows.Forms.ToolStripSeparator firstSeparator;
 	private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
 	private System.Windows.Forms.ToolStripSeparator secondSeparator;
-	private System.Windows.Forms.ToolStripMenuItem hideMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
 	private System.Windows.Forms.Timer refreshTimer;
 
 	[System.Runtime.InteropServices.DllImportAttribute("user32.dll")]
@@ -162,9 +162,9 @@ public sealed partial class FloatingToolForm : Form
 	public static extern bool ReleaseCapture();
 
 	public string[] commandLineArgs = System.Environment.GetCommandLineArgs();
-	private double opacity = 1;
+	private double zoom = 1;
 	private bool isInstrumentLocked = false;
-	private bool autoScale = true;
+	private bool avionicsRequired = true;
 	private int defaultStepping = Utility.InstrumentSettings.defaultStepping;
 	private string fuelUnitKey = CallerProbe.ai(298824037);
 	private string offValueKey = CallerProbe.ai(298821906);
@@ -191,7 +191,7 @@ public sealed partial class FloatingToolForm : Form
 		{// command line parameter exists
 			Utility.StartUp.parseCommandLine(commandLineArgs);
 			Utility.ApplicationSettings.iniPathInstrument = Utility.ApplicationSettings.dataFilePath + CallerProbe.ai(298821914) + Utility.InstrumentSettings.panelName + CallerProbe.ai(298821892) + Utility.InstrumentSettings.instrumentNumber + CallerProbe.ai(298821943);
-			hideMenuItem.Visible = false;
+			settingsMenuItem.Visible = false;
 			secondSeparator.Visible = false;
 			if (Utility.InstrumentSettings.lockInstrument == true)
 			{
@@ -223,9 +223,8 @@ public sealed partial class FloatingToolForm : Form
 	{
 		if (isInstrumentLocked == false)
 		{
-			double widgetZoom = e.Delta / 1000d / 16.0d;
-			opacity = opacity + widgetZoom;
-			ApplyZoom(opacity);
+			zoom += e.Delta / 1000d / 16.0d;
+			ApplyZoom(zoom);
 			SaveWindowState();
 		}
 	}
@@ -251,7 +250,7 @@ public sealed partial class FloatingToolForm : Form
 		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822094), xVal.ToString());
 		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822134), yVal.ToString());
 		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822099), CallerProbe.ai(298822142), lockMenuItem.Checked.ToString());
-		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036), opacity.ToString());
+		Utility.IniFiles.WriteInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036), zoom.ToString());
 	}
 
 	private void RestoreWindowState()
@@ -286,10 +285,10 @@ public sealed partial class FloatingToolForm : Form
 			// Zoom
 			if (Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036)) != null)
 			{
-				opacity = double.Parse(Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036)));
+				zoom = double.Parse(Utility.IniFiles.ReadInstrumentIni(CallerProbe.ai(298822127), CallerProbe.ai(298822036)));
 			}
 		}
-		ApplyZoom(opacity);
+		ApplyZoom(zoom);
 	}
 
 	private void BindInstrumentElements(object sender, System.EventArgs e)
