@@ -71,73 +71,73 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		double targetValue = (double) 0;
 		double currentValue = throttleSlider.Value;
-		if (fuelUnitKey == "ETI 790" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+		if (currentSensor == "ETI 790" && cmpTemperatureType == "C" && cmpSensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp1);
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 790" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (currentSensor == "ETI 790" && cmpTemperatureType == "F" && cmpSensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp1);
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 790" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (currentSensor == "ETI 790" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) EngineData.data.InterTurbineTemp1;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 791" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (currentSensor == "ETI 791" && cmpTemperatureType == "C" && cmpSensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp2);
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 791" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+						if (currentSensor == "ETI 791" && cmpTemperatureType == "F" && cmpSensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp2);
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 791" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+							if (currentSensor == "ETI 791" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = (double) EngineData.data.InterTurbineTemp2;
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 792" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+								if (currentSensor == "ETI 792" && cmpTemperatureType == "C" && cmpSensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp3);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 792" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+									if (currentSensor == "ETI 792" && cmpTemperatureType == "F" && cmpSensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp3);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 792" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+										if (currentSensor == "ETI 792" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = (double) EngineData.data.InterTurbineTemp3;
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 793" && onValueKey == "C" && offValueKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+											if (currentSensor == "ETI 793" && cmpTemperatureType == "C" && cmpSensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.DEGFtoDEGC(EngineData.data.InterTurbineTemp4);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 793" && onValueKey == "F" && offValueKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+												if (currentSensor == "ETI 793" && cmpTemperatureType == "F" && cmpSensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = Conv.DEGCtoDEGF(EngineData.data.InterTurbineTemp4);
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 793" && onValueKey == offValueKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+													if (currentSensor == "ETI 793" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = (double) EngineData.data.InterTurbineTemp4;
 													}
@@ -164,25 +164,25 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = propSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+		if (currentSensor == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			targetValue = (double) EngineData.data.N1Percent1;
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (currentSensor == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = (double) EngineData.data.N1Percent2;
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (currentSensor == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) EngineData.data.N1Percent3;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (currentSensor == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = (double) EngineData.data.N1Percent4;
 					}
@@ -201,15 +201,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = mixtureSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+		if (currentSensor == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
-			if (gearKey == "ftlb")
+			if (trgSensorType == "ftlb")
 			{
 				targetValue = (double) EngineData.data.Torque1;
 			}
 			else
 			{
-				if (gearKey == "Nm")
+				if (trgSensorType == "Nm")
 				{
 					targetValue = (double) (EngineData.data.Torque1 * 1.3558180332183838);
 				}
@@ -217,15 +217,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (currentSensor == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
-				if (gearKey == "ftlb")
+				if (trgSensorType == "ftlb")
 				{
 					targetValue = (double) EngineData.data.Torque2;
 				}
 				else
 				{
-					if (gearKey == "Nm")
+					if (trgSensorType == "Nm")
 					{
 						targetValue = (double) (EngineData.data.Torque2 * 1.3558180332183838);
 					}
@@ -233,15 +233,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (currentSensor == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					if (gearKey == "ftlb")
+					if (trgSensorType == "ftlb")
 					{
 						targetValue = (double) EngineData.data.Torque3;
 					}
 					else
 					{
-						if (gearKey == "Nm")
+						if (trgSensorType == "Nm")
 						{
 							targetValue = (double) (EngineData.data.Torque3 * 1.3558180332183838);
 						}
@@ -249,15 +249,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (currentSensor == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
-						if (gearKey == "ftlb")
+						if (trgSensorType == "ftlb")
 						{
 							targetValue = (double) EngineData.data.Torque4;
 						}
 						else
 						{
-							if (gearKey == "Nm")
+							if (trgSensorType == "Nm")
 							{
 								targetValue = (double) (EngineData.data.Torque4 * 1.3558180332183838);
 							}
@@ -278,15 +278,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = flapsSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+		if (currentSensor == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
-			if (bankKey == "RPM")
+			if (fourthSensorType == "RPM")
 			{
 				targetValue = (double) EngineData.data.RPMProp1;
 			}
 			else
 			{
-				if (bankKey == "RPMEngine")
+				if (fourthSensorType == "RPMEngine")
 				{
 					targetValue = (double) EngineData.data.RPMEngine1;
 				}
@@ -294,15 +294,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (currentSensor == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
-				if (bankKey == "RPM")
+				if (fourthSensorType == "RPM")
 				{
 					targetValue = (double) EngineData.data.RPMProp2;
 				}
 				else
 				{
-					if (bankKey == "RPMEngine")
+					if (fourthSensorType == "RPMEngine")
 					{
 						targetValue = (double) EngineData.data.RPMEngine2;
 					}
@@ -310,15 +310,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (currentSensor == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					if (bankKey == "RPM")
+					if (fourthSensorType == "RPM")
 					{
 						targetValue = (double) EngineData.data.RPMProp3;
 					}
 					else
 					{
-						if (bankKey == "RPMEngine")
+						if (fourthSensorType == "RPMEngine")
 						{
 							targetValue = (double) EngineData.data.RPMEngine3;
 						}
@@ -326,15 +326,15 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (currentSensor == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
-						if (bankKey == "RPM")
+						if (fourthSensorType == "RPM")
 						{
 							targetValue = (double) EngineData.data.RPMProp4;
 						}
 						else
 						{
-							if (bankKey == "RPMEngine")
+							if (fourthSensorType == "RPMEngine")
 							{
 								targetValue = (double) EngineData.data.RPMEngine4;
 							}
@@ -355,21 +355,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = trimSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790")
+		if (currentSensor == "ETI 790")
 		{
-			if (propKey == "psi")
+			if (acvSensorType == "psi")
 			{
 				targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure1);
 			}
 			else
 			{
-				if (propKey == "KPa")
+				if (acvSensorType == "KPa")
 				{
 					targetValue = (double) (FuelData.data.FuelPressure1 * 6.8947601318359375);
 				}
 				else
 				{
-					if (propKey == "bar")
+					if (acvSensorType == "bar")
 					{
 						targetValue = (double) FuelData.data.FuelPressure1;
 					}
@@ -378,21 +378,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791")
+			if (currentSensor == "ETI 791")
 			{
-				if (propKey == "psi")
+				if (acvSensorType == "psi")
 				{
 					targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure2);
 				}
 				else
 				{
-					if (propKey == "KPa")
+					if (acvSensorType == "KPa")
 					{
 						targetValue = (double) (FuelData.data.FuelPressure2 * 6.8947601318359375);
 					}
 					else
 					{
-						if (propKey == "bar")
+						if (acvSensorType == "bar")
 						{
 							targetValue = (double) FuelData.data.FuelPressure2;
 						}
@@ -401,21 +401,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792")
+				if (currentSensor == "ETI 792")
 				{
-					if (propKey == "psi")
+					if (acvSensorType == "psi")
 					{
 						targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure3);
 					}
 					else
 					{
-						if (propKey == "KPa")
+						if (acvSensorType == "KPa")
 						{
 							targetValue = (double) (FuelData.data.FuelPressure3 * 6.8947601318359375);
 						}
 						else
 						{
-							if (propKey == "bar")
+							if (acvSensorType == "bar")
 							{
 								targetValue = (double) FuelData.data.FuelPressure3;
 							}
@@ -424,21 +424,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793")
+					if (currentSensor == "ETI 793")
 					{
-						if (propKey == "psi")
+						if (acvSensorType == "psi")
 						{
 							targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure4);
 						}
 						else
 						{
-							if (propKey == "KPa")
+							if (acvSensorType == "KPa")
 							{
 								targetValue = (double) (FuelData.data.FuelPressure4 * 6.8947601318359375);
 							}
 							else
 							{
-								if (propKey == "bar")
+								if (acvSensorType == "bar")
 								{
 									targetValue = (double) FuelData.data.FuelPressure4;
 								}
@@ -460,21 +460,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		currentValue = rudderSlider.Value;
 		targetValue = (double) 0;
-		if (fuelUnitKey == "ETI 790")
+		if (currentSensor == "ETI 790")
 		{
-			if (fuelKey == "psi")
+			if (wberSensorType == "psi")
 			{
 				targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress1);
 			}
 			else
 			{
-				if (fuelKey == "KPa")
+				if (wberSensorType == "KPa")
 				{
 					targetValue = (double) (EngineData.data.OilPress1 * 6.8947601318359375);
 				}
 				else
 				{
-					if (fuelKey == "bar")
+					if (wberSensorType == "bar")
 					{
 						targetValue = (double) EngineData.data.OilPress1;
 					}
@@ -483,21 +483,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 791")
+			if (currentSensor == "ETI 791")
 			{
-				if (fuelKey == "psi")
+				if (wberSensorType == "psi")
 				{
 					targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress2);
 				}
 				else
 				{
-					if (fuelKey == "KPa")
+					if (wberSensorType == "KPa")
 					{
 						targetValue = (double) (EngineData.data.OilPress2 * 6.8947601318359375);
 					}
 					else
 					{
-						if (fuelKey == "bar")
+						if (wberSensorType == "bar")
 						{
 							targetValue = (double) EngineData.data.OilPress2;
 						}
@@ -506,21 +506,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 792")
+				if (currentSensor == "ETI 792")
 				{
-					if (fuelKey == "psi")
+					if (wberSensorType == "psi")
 					{
 						targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress3);
 					}
 					else
 					{
-						if (fuelKey == "KPa")
+						if (wberSensorType == "KPa")
 						{
 							targetValue = (double) (EngineData.data.OilPress3 * 6.8947601318359375);
 						}
 						else
 						{
-							if (fuelKey == "bar")
+							if (wberSensorType == "bar")
 							{
 								targetValue = (double) EngineData.data.OilPress3;
 							}
@@ -529,21 +529,21 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 793")
+					if (currentSensor == "ETI 793")
 					{
-						if (fuelKey == "psi")
+						if (wberSensorType == "psi")
 						{
 							targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress4);
 						}
 						else
 						{
-							if (fuelKey == "KPa")
+							if (wberSensorType == "KPa")
 							{
 								targetValue = (double) (EngineData.data.OilPress4 * 6.8947601318359375);
 							}
 							else
 							{
-								if (fuelKey == "bar")
+								if (wberSensorType == "bar")
 								{
 									targetValue = (double) EngineData.data.OilPress4;
 								}
@@ -565,73 +565,73 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		targetValue = (double) 0;
 		currentValue = aileronSlider.Value;
-		if (fuelUnitKey == "ETI 790" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+		if (currentSensor == "ETI 790" && wber2TemperatureType == "C" && wber2SensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp1);
 		}
 		else
 		{
-			if (fuelUnitKey == "ETI 790" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (currentSensor == "ETI 790" && wber2TemperatureType == "F" && wber2SensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp1);
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 790" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (currentSensor == "ETI 790" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) EngineData.data.OilTemp1;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 791" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (currentSensor == "ETI 791" && wber2TemperatureType == "C" && wber2SensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp2);
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 791" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+						if (currentSensor == "ETI 791" && wber2TemperatureType == "F" && wber2SensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp2);
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 791" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+							if (currentSensor == "ETI 791" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = (double) EngineData.data.OilTemp2;
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 792" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+								if (currentSensor == "ETI 792" && wber2TemperatureType == "C" && wber2SensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp3);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 792" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+									if (currentSensor == "ETI 792" && wber2TemperatureType == "F" && wber2SensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp3);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 792" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+										if (currentSensor == "ETI 792" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = (double) EngineData.data.OilTemp3;
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 793" && headingKey == "C" && altitudeKey == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+											if (currentSensor == "ETI 793" && wber2TemperatureType == "C" && wber2SensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.DEGFtoDEGC(EngineData.data.OilTemp4);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 793" && headingKey == "F" && altitudeKey == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+												if (currentSensor == "ETI 793" && wber2TemperatureType == "F" && wber2SensorType == "C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = Conv.DEGCtoDEGF(EngineData.data.OilTemp4);
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 793" && headingKey == altitudeKey && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+													if (currentSensor == "ETI 793" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = (double) EngineData.data.OilTemp4;
 													}
@@ -658,19 +658,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		targetValue = (double) 0;
 		currentValue = elevatorSlider.Value;
-		if (airspeedKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+		if (fan1Tank == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
-			if (bankKeyB == "pounds")
+			if (fan1SensorType == "pounds")
 			{
 				if (MiscData.data.Simulator == "MSFS")
 				{
-					if (vsiKey == "avgas")
+					if (fan1FuelType == "avgas")
 					{
 						targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty1);
 					}
 					else
 					{
-						if (vsiKey == "jeta")
+						if (fan1FuelType == "jeta")
 						{
 							targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty1);
 						}
@@ -683,17 +683,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (bankKeyB == "liters")
+				if (fan1SensorType == "liters")
 				{
 					if (MiscData.data.Simulator == "MSFS")
 					{
-						if (vsiKey == "avgas")
+						if (fan1FuelType == "avgas")
 						{
 							targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty1);
 						}
 						else
 						{
-							if (vsiKey == "jeta")
+							if (fan1FuelType == "jeta")
 							{
 								targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty1);
 							}
@@ -706,17 +706,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (bankKeyB == "kilograms")
+					if (fan1SensorType == "kilograms")
 					{
 						if (MiscData.data.Simulator == "MSFS")
 						{
-							if (vsiKey == "avgas")
+							if (fan1FuelType == "avgas")
 							{
 								targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty1);
 							}
 							else
 							{
-								if (vsiKey == "jeta")
+								if (fan1FuelType == "jeta")
 								{
 									targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty1);
 								}
@@ -724,13 +724,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (vsiKey == "avgas")
+							if (fan1FuelType == "avgas")
 							{
 								targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1) * 2.200000047683716);
 							}
 							else
 							{
-								if (vsiKey == "jeta")
+								if (fan1FuelType == "jeta")
 								{
 									targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1) * 2.200000047683716);
 								}
@@ -739,7 +739,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (bankKeyB == "gallons")
+						if (fan1SensorType == "gallons")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
@@ -747,13 +747,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (vsiKey == "avgas")
+								if (fan1FuelType == "avgas")
 								{
 									targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1);
 								}
 								else
 								{
-									if (vsiKey == "jeta")
+									if (fan1FuelType == "jeta")
 									{
 										targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1);
 									}
@@ -766,19 +766,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (airspeedKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (fan1Tank == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
-				if (bankKeyB == "pounds")
+				if (fan1SensorType == "pounds")
 				{
 					if (MiscData.data.Simulator == "MSFS")
 					{
-						if (vsiKey == "avgas")
+						if (fan1FuelType == "avgas")
 						{
 							targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty2);
 						}
 						else
 						{
-							if (vsiKey == "jeta")
+							if (fan1FuelType == "jeta")
 							{
 								targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty2);
 							}
@@ -791,17 +791,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (bankKeyB == "liters")
+					if (fan1SensorType == "liters")
 					{
 						if (MiscData.data.Simulator == "MSFS")
 						{
-							if (vsiKey == "avgas")
+							if (fan1FuelType == "avgas")
 							{
 								targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty2);
 							}
 							else
 							{
-								if (vsiKey == "jeta")
+								if (fan1FuelType == "jeta")
 								{
 									targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty2);
 								}
@@ -814,17 +814,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (bankKeyB == "kilograms")
+						if (fan1SensorType == "kilograms")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
-								if (vsiKey == "avgas")
+								if (fan1FuelType == "avgas")
 								{
 									targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty2);
 								}
 								else
 								{
-									if (vsiKey == "jeta")
+									if (fan1FuelType == "jeta")
 									{
 										targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty2);
 									}
@@ -832,13 +832,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (vsiKey == "avgas")
+								if (fan1FuelType == "avgas")
 								{
 									targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2) * 2.200000047683716);
 								}
 								else
 								{
-									if (vsiKey == "jeta")
+									if (fan1FuelType == "jeta")
 									{
 										targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2) * 2.200000047683716);
 									}
@@ -847,7 +847,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (bankKeyB == "gallons")
+							if (fan1SensorType == "gallons")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
@@ -855,13 +855,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (vsiKey == "avgas")
+									if (fan1FuelType == "avgas")
 									{
 										targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2);
 									}
 									else
 									{
-										if (vsiKey == "jeta")
+										if (fan1FuelType == "jeta")
 										{
 											targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2);
 										}
@@ -874,19 +874,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (airspeedKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (fan1Tank == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					if (bankKeyB == "pounds")
+					if (fan1SensorType == "pounds")
 					{
 						if (MiscData.data.Simulator == "MSFS")
 						{
-							if (vsiKey == "avgas")
+							if (fan1FuelType == "avgas")
 							{
 								targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty3);
 							}
 							else
 							{
-								if (vsiKey == "jeta")
+								if (fan1FuelType == "jeta")
 								{
 									targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty3);
 								}
@@ -899,17 +899,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (bankKeyB == "liters")
+						if (fan1SensorType == "liters")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
-								if (vsiKey == "avgas")
+								if (fan1FuelType == "avgas")
 								{
 									targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty3);
 								}
 								else
 								{
-									if (vsiKey == "jeta")
+									if (fan1FuelType == "jeta")
 									{
 										targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty3);
 									}
@@ -922,17 +922,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (bankKeyB == "kilograms")
+							if (fan1SensorType == "kilograms")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
-									if (vsiKey == "avgas")
+									if (fan1FuelType == "avgas")
 									{
 										targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty3);
 									}
 									else
 									{
-										if (vsiKey == "jeta")
+										if (fan1FuelType == "jeta")
 										{
 											targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty3);
 										}
@@ -940,13 +940,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (vsiKey == "avgas")
+									if (fan1FuelType == "avgas")
 									{
 										targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3) * 2.200000047683716);
 									}
 									else
 									{
-										if (vsiKey == "jeta")
+										if (fan1FuelType == "jeta")
 										{
 											targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3) * 2.200000047683716);
 										}
@@ -955,7 +955,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (bankKeyB == "gallons")
+								if (fan1SensorType == "gallons")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
@@ -963,13 +963,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (vsiKey == "avgas")
+										if (fan1FuelType == "avgas")
 										{
 											targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3);
 										}
 										else
 										{
-											if (vsiKey == "jeta")
+											if (fan1FuelType == "jeta")
 											{
 												targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3);
 											}
@@ -982,19 +982,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (airspeedKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (fan1Tank == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
-						if (bankKeyB == "pounds")
+						if (fan1SensorType == "pounds")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
-								if (vsiKey == "avgas")
+								if (fan1FuelType == "avgas")
 								{
 									targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty4);
 								}
 								else
 								{
-									if (vsiKey == "jeta")
+									if (fan1FuelType == "jeta")
 									{
 										targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty4);
 									}
@@ -1007,17 +1007,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (bankKeyB == "liters")
+							if (fan1SensorType == "liters")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
-									if (vsiKey == "avgas")
+									if (fan1FuelType == "avgas")
 									{
 										targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty4);
 									}
 									else
 									{
-										if (vsiKey == "jeta")
+										if (fan1FuelType == "jeta")
 										{
 											targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty4);
 										}
@@ -1030,17 +1030,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (bankKeyB == "kilograms")
+								if (fan1SensorType == "kilograms")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
-										if (vsiKey == "avgas")
+										if (fan1FuelType == "avgas")
 										{
 											targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty4);
 										}
 										else
 										{
-											if (vsiKey == "jeta")
+											if (fan1FuelType == "jeta")
 											{
 												targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty4);
 											}
@@ -1048,13 +1048,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (vsiKey == "avgas")
+										if (fan1FuelType == "avgas")
 										{
 											targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4) * 2.200000047683716);
 										}
 										else
 										{
-											if (vsiKey == "jeta")
+											if (fan1FuelType == "jeta")
 											{
 												targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4) * 2.200000047683716);
 											}
@@ -1063,7 +1063,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (bankKeyB == "gallons")
+									if (fan1SensorType == "gallons")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
@@ -1071,13 +1071,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (vsiKey == "avgas")
+											if (fan1FuelType == "avgas")
 											{
 												targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4);
 											}
 											else
 											{
-												if (vsiKey == "jeta")
+												if (fan1FuelType == "jeta")
 												{
 													targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4);
 												}
@@ -1090,19 +1090,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (airspeedKey == "ETI 790B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+						if (fan1Tank == "ETI 790B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
-							if (bankKeyB == "pounds")
+							if (fan1SensorType == "pounds")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
-									if (vsiKey == "avgas")
+									if (fan1FuelType == "avgas")
 									{
 										targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty5);
 									}
 									else
 									{
-										if (vsiKey == "jeta")
+										if (fan1FuelType == "jeta")
 										{
 											targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty5);
 										}
@@ -1115,17 +1115,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (bankKeyB == "liters")
+								if (fan1SensorType == "liters")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
-										if (vsiKey == "avgas")
+										if (fan1FuelType == "avgas")
 										{
 											targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty5);
 										}
 										else
 										{
-											if (vsiKey == "jeta")
+											if (fan1FuelType == "jeta")
 											{
 												targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty5);
 											}
@@ -1138,17 +1138,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (bankKeyB == "kilograms")
+									if (fan1SensorType == "kilograms")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
-											if (vsiKey == "avgas")
+											if (fan1FuelType == "avgas")
 											{
 												targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty5);
 											}
 											else
 											{
-												if (vsiKey == "jeta")
+												if (fan1FuelType == "jeta")
 												{
 													targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty5);
 												}
@@ -1156,13 +1156,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (vsiKey == "avgas")
+											if (fan1FuelType == "avgas")
 											{
 												targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5) * 2.200000047683716);
 											}
 											else
 											{
-												if (vsiKey == "jeta")
+												if (fan1FuelType == "jeta")
 												{
 													targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5) * 2.200000047683716);
 												}
@@ -1171,7 +1171,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (bankKeyB == "gallons")
+										if (fan1SensorType == "gallons")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
@@ -1179,13 +1179,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (vsiKey == "avgas")
+												if (fan1FuelType == "avgas")
 												{
 													targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5);
 												}
 												else
 												{
-													if (vsiKey == "jeta")
+													if (fan1FuelType == "jeta")
 													{
 														targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5);
 													}
@@ -1198,19 +1198,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (airspeedKey == "ETI 790C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+							if (fan1Tank == "ETI 790C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
-								if (bankKeyB == "pounds")
+								if (fan1SensorType == "pounds")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
-										if (vsiKey == "avgas")
+										if (fan1FuelType == "avgas")
 										{
 											targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty6);
 										}
 										else
 										{
-											if (vsiKey == "jeta")
+											if (fan1FuelType == "jeta")
 											{
 												targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty6);
 											}
@@ -1223,17 +1223,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (bankKeyB == "liters")
+									if (fan1SensorType == "liters")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
-											if (vsiKey == "avgas")
+											if (fan1FuelType == "avgas")
 											{
 												targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty6);
 											}
 											else
 											{
-												if (vsiKey == "jeta")
+												if (fan1FuelType == "jeta")
 												{
 													targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty6);
 												}
@@ -1246,17 +1246,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (bankKeyB == "kilograms")
+										if (fan1SensorType == "kilograms")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
-												if (vsiKey == "avgas")
+												if (fan1FuelType == "avgas")
 												{
 													targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty6);
 												}
 												else
 												{
-													if (vsiKey == "jeta")
+													if (fan1FuelType == "jeta")
 													{
 														targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty6);
 													}
@@ -1264,13 +1264,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (vsiKey == "avgas")
+												if (fan1FuelType == "avgas")
 												{
 													targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6) * 2.200000047683716);
 												}
 												else
 												{
-													if (vsiKey == "jeta")
+													if (fan1FuelType == "jeta")
 													{
 														targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6) * 2.200000047683716);
 													}
@@ -1279,7 +1279,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (bankKeyB == "gallons")
+											if (fan1SensorType == "gallons")
 											{
 												if (MiscData.data.Simulator == "MSFS")
 												{
@@ -1287,13 +1287,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												}
 												else
 												{
-													if (vsiKey == "avgas")
+													if (fan1FuelType == "avgas")
 													{
 														targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6);
 													}
 													else
 													{
-														if (vsiKey == "jeta")
+														if (fan1FuelType == "jeta")
 														{
 															targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6);
 														}
@@ -1306,19 +1306,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (airspeedKey == "ETI 791B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+								if (fan1Tank == "ETI 791B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
-									if (bankKeyB == "pounds")
+									if (fan1SensorType == "pounds")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
-											if (vsiKey == "avgas")
+											if (fan1FuelType == "avgas")
 											{
 												targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty7);
 											}
 											else
 											{
-												if (vsiKey == "jeta")
+												if (fan1FuelType == "jeta")
 												{
 													targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty7);
 												}
@@ -1331,17 +1331,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (bankKeyB == "liters")
+										if (fan1SensorType == "liters")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
-												if (vsiKey == "avgas")
+												if (fan1FuelType == "avgas")
 												{
 													targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty7);
 												}
 												else
 												{
-													if (vsiKey == "jeta")
+													if (fan1FuelType == "jeta")
 													{
 														targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty7);
 													}
@@ -1354,17 +1354,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (bankKeyB == "kilograms")
+											if (fan1SensorType == "kilograms")
 											{
 												if (MiscData.data.Simulator == "MSFS")
 												{
-													if (vsiKey == "avgas")
+													if (fan1FuelType == "avgas")
 													{
 														targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty7);
 													}
 													else
 													{
-														if (vsiKey == "jeta")
+														if (fan1FuelType == "jeta")
 														{
 															targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty7);
 														}
@@ -1372,13 +1372,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												}
 												else
 												{
-													if (vsiKey == "avgas")
+													if (fan1FuelType == "avgas")
 													{
 														targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7) * 2.200000047683716);
 													}
 													else
 													{
-														if (vsiKey == "jeta")
+														if (fan1FuelType == "jeta")
 														{
 															targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7) * 2.200000047683716);
 														}
@@ -1387,7 +1387,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (bankKeyB == "gallons")
+												if (fan1SensorType == "gallons")
 												{
 													if (MiscData.data.Simulator == "MSFS")
 													{
@@ -1395,13 +1395,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 													}
 													else
 													{
-														if (vsiKey == "avgas")
+														if (fan1FuelType == "avgas")
 														{
 															targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7);
 														}
 														else
 														{
-															if (vsiKey == "jeta")
+															if (fan1FuelType == "jeta")
 															{
 																targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7);
 															}
@@ -1414,19 +1414,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (airspeedKey == "ETI 792B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+									if (fan1Tank == "ETI 792B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
-										if (bankKeyB == "pounds")
+										if (fan1SensorType == "pounds")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
-												if (vsiKey == "avgas")
+												if (fan1FuelType == "avgas")
 												{
 													targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty8);
 												}
 												else
 												{
-													if (vsiKey == "jeta")
+													if (fan1FuelType == "jeta")
 													{
 														targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty8);
 													}
@@ -1439,17 +1439,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (bankKeyB == "liters")
+											if (fan1SensorType == "liters")
 											{
 												if (MiscData.data.Simulator == "MSFS")
 												{
-													if (vsiKey == "avgas")
+													if (fan1FuelType == "avgas")
 													{
 														targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty8);
 													}
 													else
 													{
-														if (vsiKey == "jeta")
+														if (fan1FuelType == "jeta")
 														{
 															targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty8);
 														}
@@ -1462,17 +1462,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (bankKeyB == "kilograms")
+												if (fan1SensorType == "kilograms")
 												{
 													if (MiscData.data.Simulator == "MSFS")
 													{
-														if (vsiKey == "avgas")
+														if (fan1FuelType == "avgas")
 														{
 															targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty8);
 														}
 														else
 														{
-															if (vsiKey == "jeta")
+															if (fan1FuelType == "jeta")
 															{
 																targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty8);
 															}
@@ -1480,13 +1480,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 													}
 													else
 													{
-														if (vsiKey == "avgas")
+														if (fan1FuelType == "avgas")
 														{
 															targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8) * 2.200000047683716);
 														}
 														else
 														{
-															if (vsiKey == "jeta")
+															if (fan1FuelType == "jeta")
 															{
 																targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8) * 2.200000047683716);
 															}
@@ -1495,7 +1495,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												}
 												else
 												{
-													if (bankKeyB == "gallons")
+													if (fan1SensorType == "gallons")
 													{
 														if (MiscData.data.Simulator == "MSFS")
 														{
@@ -1503,13 +1503,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 														}
 														else
 														{
-															if (vsiKey == "avgas")
+															if (fan1FuelType == "avgas")
 															{
 																targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8);
 															}
 															else
 															{
-																if (vsiKey == "jeta")
+																if (fan1FuelType == "jeta")
 																{
 																	targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8);
 																}
@@ -1539,19 +1539,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		targetValue = (double) 0;
 		currentValue = brakeSlider.Value;
-		if (pressureKey == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+		if (fan2Tank == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
-			if (rpmKey == "pounds")
+			if (fan2SensorType == "pounds")
 			{
 				if (MiscData.data.Simulator == "MSFS")
 				{
-					if (oilKey == "avgas")
+					if (fan2FuelType == "avgas")
 					{
 						targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty1);
 					}
 					else
 					{
-						if (oilKey == "jeta")
+						if (fan2FuelType == "jeta")
 						{
 							targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty1);
 						}
@@ -1564,17 +1564,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (rpmKey == "liters")
+				if (fan2SensorType == "liters")
 				{
 					if (MiscData.data.Simulator == "MSFS")
 					{
-						if (oilKey == "avgas")
+						if (fan2FuelType == "avgas")
 						{
 							targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty1);
 						}
 						else
 						{
-							if (oilKey == "jeta")
+							if (fan2FuelType == "jeta")
 							{
 								targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty1);
 							}
@@ -1587,17 +1587,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (rpmKey == "kilograms")
+					if (fan2SensorType == "kilograms")
 					{
 						if (MiscData.data.Simulator == "MSFS")
 						{
-							if (oilKey == "avgas")
+							if (fan2FuelType == "avgas")
 							{
 								targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty1);
 							}
 							else
 							{
-								if (oilKey == "jeta")
+								if (fan2FuelType == "jeta")
 								{
 									targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty1);
 								}
@@ -1605,13 +1605,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (oilKey == "avgas")
+							if (fan2FuelType == "avgas")
 							{
 								targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1) * 2.200000047683716);
 							}
 							else
 							{
-								if (oilKey == "jeta")
+								if (fan2FuelType == "jeta")
 								{
 									targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1) * 2.200000047683716);
 								}
@@ -1620,7 +1620,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (rpmKey == "gallons")
+						if (fan2SensorType == "gallons")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
@@ -1628,13 +1628,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (oilKey == "avgas")
+								if (fan2FuelType == "avgas")
 								{
 									targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty1);
 								}
 								else
 								{
-									if (oilKey == "jeta")
+									if (fan2FuelType == "jeta")
 									{
 										targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty1);
 									}
@@ -1647,19 +1647,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (pressureKey == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (fan2Tank == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
-				if (rpmKey == "pounds")
+				if (fan2SensorType == "pounds")
 				{
 					if (MiscData.data.Simulator == "MSFS")
 					{
-						if (oilKey == "avgas")
+						if (fan2FuelType == "avgas")
 						{
 							targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty2);
 						}
 						else
 						{
-							if (oilKey == "jeta")
+							if (fan2FuelType == "jeta")
 							{
 								targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty2);
 							}
@@ -1672,17 +1672,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (rpmKey == "liters")
+					if (fan2SensorType == "liters")
 					{
 						if (MiscData.data.Simulator == "MSFS")
 						{
-							if (oilKey == "avgas")
+							if (fan2FuelType == "avgas")
 							{
 								targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty2);
 							}
 							else
 							{
-								if (oilKey == "jeta")
+								if (fan2FuelType == "jeta")
 								{
 									targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty2);
 								}
@@ -1695,17 +1695,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (rpmKey == "kilograms")
+						if (fan2SensorType == "kilograms")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
-								if (oilKey == "avgas")
+								if (fan2FuelType == "avgas")
 								{
 									targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty2);
 								}
 								else
 								{
-									if (oilKey == "jeta")
+									if (fan2FuelType == "jeta")
 									{
 										targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty2);
 									}
@@ -1713,13 +1713,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (oilKey == "avgas")
+								if (fan2FuelType == "avgas")
 								{
 									targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2) * 2.200000047683716);
 								}
 								else
 								{
-									if (oilKey == "jeta")
+									if (fan2FuelType == "jeta")
 									{
 										targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2) * 2.200000047683716);
 									}
@@ -1728,7 +1728,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (rpmKey == "gallons")
+							if (fan2SensorType == "gallons")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
@@ -1736,13 +1736,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (oilKey == "avgas")
+									if (fan2FuelType == "avgas")
 									{
 										targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty2);
 									}
 									else
 									{
-										if (oilKey == "jeta")
+										if (fan2FuelType == "jeta")
 										{
 											targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty2);
 										}
@@ -1755,19 +1755,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				if (pressureKey == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (fan2Tank == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					if (rpmKey == "pounds")
+					if (fan2SensorType == "pounds")
 					{
 						if (MiscData.data.Simulator == "MSFS")
 						{
-							if (oilKey == "avgas")
+							if (fan2FuelType == "avgas")
 							{
 								targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty3);
 							}
 							else
 							{
-								if (oilKey == "jeta")
+								if (fan2FuelType == "jeta")
 								{
 									targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty3);
 								}
@@ -1780,17 +1780,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (rpmKey == "liters")
+						if (fan2SensorType == "liters")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
-								if (oilKey == "avgas")
+								if (fan2FuelType == "avgas")
 								{
 									targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty3);
 								}
 								else
 								{
-									if (oilKey == "jeta")
+									if (fan2FuelType == "jeta")
 									{
 										targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty3);
 									}
@@ -1803,17 +1803,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (rpmKey == "kilograms")
+							if (fan2SensorType == "kilograms")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
-									if (oilKey == "avgas")
+									if (fan2FuelType == "avgas")
 									{
 										targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty3);
 									}
 									else
 									{
-										if (oilKey == "jeta")
+										if (fan2FuelType == "jeta")
 										{
 											targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty3);
 										}
@@ -1821,13 +1821,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (oilKey == "avgas")
+									if (fan2FuelType == "avgas")
 									{
 										targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3) * 2.200000047683716);
 									}
 									else
 									{
-										if (oilKey == "jeta")
+										if (fan2FuelType == "jeta")
 										{
 											targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3) * 2.200000047683716);
 										}
@@ -1836,7 +1836,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (rpmKey == "gallons")
+								if (fan2SensorType == "gallons")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
@@ -1844,13 +1844,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (oilKey == "avgas")
+										if (fan2FuelType == "avgas")
 										{
 											targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty3);
 										}
 										else
 										{
-											if (oilKey == "jeta")
+											if (fan2FuelType == "jeta")
 											{
 												targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty3);
 											}
@@ -1863,19 +1863,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				}
 				else
 				{
-					if (pressureKey == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (fan2Tank == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
-						if (rpmKey == "pounds")
+						if (fan2SensorType == "pounds")
 						{
 							if (MiscData.data.Simulator == "MSFS")
 							{
-								if (oilKey == "avgas")
+								if (fan2FuelType == "avgas")
 								{
 									targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty4);
 								}
 								else
 								{
-									if (oilKey == "jeta")
+									if (fan2FuelType == "jeta")
 									{
 										targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty4);
 									}
@@ -1888,17 +1888,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (rpmKey == "liters")
+							if (fan2SensorType == "liters")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
-									if (oilKey == "avgas")
+									if (fan2FuelType == "avgas")
 									{
 										targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty4);
 									}
 									else
 									{
-										if (oilKey == "jeta")
+										if (fan2FuelType == "jeta")
 										{
 											targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty4);
 										}
@@ -1911,17 +1911,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (rpmKey == "kilograms")
+								if (fan2SensorType == "kilograms")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
-										if (oilKey == "avgas")
+										if (fan2FuelType == "avgas")
 										{
 											targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty4);
 										}
 										else
 										{
-											if (oilKey == "jeta")
+											if (fan2FuelType == "jeta")
 											{
 												targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty4);
 											}
@@ -1929,13 +1929,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (oilKey == "avgas")
+										if (fan2FuelType == "avgas")
 										{
 											targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4) * 2.200000047683716);
 										}
 										else
 										{
-											if (oilKey == "jeta")
+											if (fan2FuelType == "jeta")
 											{
 												targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4) * 2.200000047683716);
 											}
@@ -1944,7 +1944,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (rpmKey == "gallons")
+									if (fan2SensorType == "gallons")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
@@ -1952,13 +1952,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (oilKey == "avgas")
+											if (fan2FuelType == "avgas")
 											{
 												targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty4);
 											}
 											else
 											{
-												if (oilKey == "jeta")
+												if (fan2FuelType == "jeta")
 												{
 													targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty4);
 												}
@@ -1971,19 +1971,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					}
 					else
 					{
-						if (pressureKey == "ETI 790B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+						if (fan2Tank == "ETI 790B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
-							if (rpmKey == "pounds")
+							if (fan2SensorType == "pounds")
 							{
 								if (MiscData.data.Simulator == "MSFS")
 								{
-									if (oilKey == "avgas")
+									if (fan2FuelType == "avgas")
 									{
 										targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty5);
 									}
 									else
 									{
-										if (oilKey == "jeta")
+										if (fan2FuelType == "jeta")
 										{
 											targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty5);
 										}
@@ -1996,17 +1996,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (rpmKey == "liters")
+								if (fan2SensorType == "liters")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
-										if (oilKey == "avgas")
+										if (fan2FuelType == "avgas")
 										{
 											targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty5);
 										}
 										else
 										{
-											if (oilKey == "jeta")
+											if (fan2FuelType == "jeta")
 											{
 												targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty5);
 											}
@@ -2019,17 +2019,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (rpmKey == "kilograms")
+									if (fan2SensorType == "kilograms")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
-											if (oilKey == "avgas")
+											if (fan2FuelType == "avgas")
 											{
 												targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty5);
 											}
 											else
 											{
-												if (oilKey == "jeta")
+												if (fan2FuelType == "jeta")
 												{
 													targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty5);
 												}
@@ -2037,13 +2037,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (oilKey == "avgas")
+											if (fan2FuelType == "avgas")
 											{
 												targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5) * 2.200000047683716);
 											}
 											else
 											{
-												if (oilKey == "jeta")
+												if (fan2FuelType == "jeta")
 												{
 													targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5) * 2.200000047683716);
 												}
@@ -2052,7 +2052,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (rpmKey == "gallons")
+										if (fan2SensorType == "gallons")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
@@ -2060,13 +2060,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (oilKey == "avgas")
+												if (fan2FuelType == "avgas")
 												{
 													targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty5);
 												}
 												else
 												{
-													if (oilKey == "jeta")
+													if (fan2FuelType == "jeta")
 													{
 														targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty5);
 													}
@@ -2079,19 +2079,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						}
 						else
 						{
-							if (pressureKey == "ETI 790C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+							if (fan2Tank == "ETI 790C" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
-								if (rpmKey == "pounds")
+								if (fan2SensorType == "pounds")
 								{
 									if (MiscData.data.Simulator == "MSFS")
 									{
-										if (oilKey == "avgas")
+										if (fan2FuelType == "avgas")
 										{
 											targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty6);
 										}
 										else
 										{
-											if (oilKey == "jeta")
+											if (fan2FuelType == "jeta")
 											{
 												targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty6);
 											}
@@ -2104,17 +2104,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (rpmKey == "liters")
+									if (fan2SensorType == "liters")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
-											if (oilKey == "avgas")
+											if (fan2FuelType == "avgas")
 											{
 												targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty6);
 											}
 											else
 											{
-												if (oilKey == "jeta")
+												if (fan2FuelType == "jeta")
 												{
 													targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty6);
 												}
@@ -2127,17 +2127,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (rpmKey == "kilograms")
+										if (fan2SensorType == "kilograms")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
-												if (oilKey == "avgas")
+												if (fan2FuelType == "avgas")
 												{
 													targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty6);
 												}
 												else
 												{
-													if (oilKey == "jeta")
+													if (fan2FuelType == "jeta")
 													{
 														targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty6);
 													}
@@ -2145,13 +2145,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (oilKey == "avgas")
+												if (fan2FuelType == "avgas")
 												{
 													targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6) * 2.200000047683716);
 												}
 												else
 												{
-													if (oilKey == "jeta")
+													if (fan2FuelType == "jeta")
 													{
 														targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6) * 2.200000047683716);
 													}
@@ -2160,7 +2160,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (rpmKey == "gallons")
+											if (fan2SensorType == "gallons")
 											{
 												if (MiscData.data.Simulator == "MSFS")
 												{
@@ -2168,13 +2168,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												}
 												else
 												{
-													if (oilKey == "avgas")
+													if (fan2FuelType == "avgas")
 													{
 														targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty6);
 													}
 													else
 													{
-														if (oilKey == "jeta")
+														if (fan2FuelType == "jeta")
 														{
 															targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty6);
 														}
@@ -2187,19 +2187,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							}
 							else
 							{
-								if (pressureKey == "ETI 791B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+								if (fan2Tank == "ETI 791B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
-									if (rpmKey == "pounds")
+									if (fan2SensorType == "pounds")
 									{
 										if (MiscData.data.Simulator == "MSFS")
 										{
-											if (oilKey == "avgas")
+											if (fan2FuelType == "avgas")
 											{
 												targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty7);
 											}
 											else
 											{
-												if (oilKey == "jeta")
+												if (fan2FuelType == "jeta")
 												{
 													targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty7);
 												}
@@ -2212,17 +2212,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									}
 									else
 									{
-										if (rpmKey == "liters")
+										if (fan2SensorType == "liters")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
-												if (oilKey == "avgas")
+												if (fan2FuelType == "avgas")
 												{
 													targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty7);
 												}
 												else
 												{
-													if (oilKey == "jeta")
+													if (fan2FuelType == "jeta")
 													{
 														targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty7);
 													}
@@ -2235,17 +2235,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (rpmKey == "kilograms")
+											if (fan2SensorType == "kilograms")
 											{
 												if (MiscData.data.Simulator == "MSFS")
 												{
-													if (oilKey == "avgas")
+													if (fan2FuelType == "avgas")
 													{
 														targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty7);
 													}
 													else
 													{
-														if (oilKey == "jeta")
+														if (fan2FuelType == "jeta")
 														{
 															targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty7);
 														}
@@ -2253,13 +2253,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												}
 												else
 												{
-													if (oilKey == "avgas")
+													if (fan2FuelType == "avgas")
 													{
 														targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7) * 2.200000047683716);
 													}
 													else
 													{
-														if (oilKey == "jeta")
+														if (fan2FuelType == "jeta")
 														{
 															targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7) * 2.200000047683716);
 														}
@@ -2268,7 +2268,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (rpmKey == "gallons")
+												if (fan2SensorType == "gallons")
 												{
 													if (MiscData.data.Simulator == "MSFS")
 													{
@@ -2276,13 +2276,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 													}
 													else
 													{
-														if (oilKey == "avgas")
+														if (fan2FuelType == "avgas")
 														{
 															targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty7);
 														}
 														else
 														{
-															if (oilKey == "jeta")
+															if (fan2FuelType == "jeta")
 															{
 																targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty7);
 															}
@@ -2295,19 +2295,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								}
 								else
 								{
-									if (pressureKey == "ETI 792B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+									if (fan2Tank == "ETI 792B" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
-										if (rpmKey == "pounds")
+										if (fan2SensorType == "pounds")
 										{
 											if (MiscData.data.Simulator == "MSFS")
 											{
-												if (oilKey == "avgas")
+												if (fan2FuelType == "avgas")
 												{
 													targetValue = Conv.KGtoGALAvGas((double) FuelData.data.FuelQty8);
 												}
 												else
 												{
-													if (oilKey == "jeta")
+													if (fan2FuelType == "jeta")
 													{
 														targetValue = Conv.KGtoGALJetA1((double) FuelData.data.FuelQty8);
 													}
@@ -2320,17 +2320,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										}
 										else
 										{
-											if (rpmKey == "liters")
+											if (fan2SensorType == "liters")
 											{
 												if (MiscData.data.Simulator == "MSFS")
 												{
-													if (oilKey == "avgas")
+													if (fan2FuelType == "avgas")
 													{
 														targetValue = Conv.KGtoLAvGas((double) FuelData.data.FuelQty8);
 													}
 													else
 													{
-														if (oilKey == "jeta")
+														if (fan2FuelType == "jeta")
 														{
 															targetValue = Conv.KGtoLJetA1((double) FuelData.data.FuelQty8);
 														}
@@ -2343,17 +2343,17 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											}
 											else
 											{
-												if (rpmKey == "kilograms")
+												if (fan2SensorType == "kilograms")
 												{
 													if (MiscData.data.Simulator == "MSFS")
 													{
-														if (oilKey == "avgas")
+														if (fan2FuelType == "avgas")
 														{
 															targetValue = Conv.KGtoPOUNDSAvGas((double) FuelData.data.FuelQty8);
 														}
 														else
 														{
-															if (oilKey == "jeta")
+															if (fan2FuelType == "jeta")
 															{
 																targetValue = Conv.KGtoPOUNDSJetA1((double) FuelData.data.FuelQty8);
 															}
@@ -2361,13 +2361,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 													}
 													else
 													{
-														if (oilKey == "avgas")
+														if (fan2FuelType == "avgas")
 														{
 															targetValue = (double) (Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8) * 2.200000047683716);
 														}
 														else
 														{
-															if (oilKey == "jeta")
+															if (fan2FuelType == "jeta")
 															{
 																targetValue = (double) (Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8) * 2.200000047683716);
 															}
@@ -2376,7 +2376,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												}
 												else
 												{
-													if (rpmKey == "gallons")
+													if (fan2SensorType == "gallons")
 													{
 														if (MiscData.data.Simulator == "MSFS")
 														{
@@ -2384,13 +2384,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 														}
 														else
 														{
-															if (oilKey == "avgas")
+															if (fan2FuelType == "avgas")
 															{
 																targetValue = Conv.GALtoKGAvGas((double) FuelData.data.FuelQty8);
 															}
 															else
 															{
-																if (oilKey == "jeta")
+																if (fan2FuelType == "jeta")
 																{
 																	targetValue = Conv.GALtoKGJetA1((double) FuelData.data.FuelQty8);
 																}
@@ -2420,195 +2420,195 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		targetValue = (double) 0;
 		currentValue = gearSlider.Value;
-		if (voltKey == "avgas")
+		if (fan0FuelType == "avgas")
 		{
-			if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+			if (currentSensor == "ETI 790" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
 				targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600);
 			}
 			else
 			{
-				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (currentSensor == "ETI 790" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = (double) FuelData.data.FuelFlow1;
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+						if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+							if (currentSensor == "ETI 790" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = (((double) FuelData.data.FuelFlow1) * 3600);
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+								if (currentSensor == "ETI 790" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow1);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+									if (currentSensor == "ETI 790" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow1) * 3600);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+										if (currentSensor == "ETI 790" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow1);
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+											if (currentSensor == "ETI 791" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+												if (currentSensor == "ETI 791" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = (double) FuelData.data.FuelFlow2;
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+													if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
 													}
 													else
 													{
-														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+														if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 														{
 															targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
 														}
 														else
 														{
-															if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+															if (currentSensor == "ETI 791" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 															{
 																targetValue = (((double) FuelData.data.FuelFlow2) * 3600);
 															}
 															else
 															{
-																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																if (currentSensor == "ETI 791" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																{
 																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow2);
 																}
 																else
 																{
-																	if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																	if (currentSensor == "ETI 791" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																	{
 																		targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow2) * 3600);
 																	}
 																	else
 																	{
-																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																		if (currentSensor == "ETI 791" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																		{
 																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow2);
 																		}
 																		else
 																		{
-																			if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																			if (currentSensor == "ETI 792" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																			{
 																				targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600);
 																			}
 																			else
 																			{
-																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																				if (currentSensor == "ETI 792" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																				{
 																					targetValue = (double) FuelData.data.FuelFlow3;
 																				}
 																				else
 																				{
-																					if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																					if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																					{
 																						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
 																					}
 																					else
 																					{
-																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																						if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																						{
 																							targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
 																						}
 																						else
 																						{
-																							if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																							if (currentSensor == "ETI 792" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																							{
 																								targetValue = (((double) FuelData.data.FuelFlow3) * 3600);
 																							}
 																							else
 																							{
-																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																								if (currentSensor == "ETI 792" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																								{
 																									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow3);
 																								}
 																								else
 																								{
-																									if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																									if (currentSensor == "ETI 792" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																									{
 																										targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow3) * 3600);
 																									}
 																									else
 																									{
-																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																										if (currentSensor == "ETI 792" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																										{
 																											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow3);
 																										}
 																										else
 																										{
-																											if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																											if (currentSensor == "ETI 793" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																											{
 																												targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600);
 																											}
 																											else
 																											{
-																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																												if (currentSensor == "ETI 793" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																												{
 																													targetValue = (double) FuelData.data.FuelFlow4;
 																												}
 																												else
 																												{
-																													if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																													if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																													{
 																														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
 																													}
 																													else
 																													{
-																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																														if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																														{
 																															targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
 																														}
 																														else
 																														{
-																															if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																															if (currentSensor == "ETI 793" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																															{
 																																targetValue = (((double) FuelData.data.FuelFlow4) * 3600);
 																															}
 																															else
 																															{
-																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																																if (currentSensor == "ETI 793" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																{
 																																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow4);
 																																}
 																																else
 																																{
-																																	if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																																	if (currentSensor == "ETI 793" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																	{
 																																		targetValue = Conv.KGHRtoPPHAvGas(((double) FuelData.data.FuelFlow4) * 3600);
 																																	}
 																																	else
 																																	{
-																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																																		if (currentSensor == "ETI 793" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																		{
 																																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow4);
 																																		}
@@ -2646,195 +2646,195 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			if (voltKey == "jeta")
+			if (fan0FuelType == "jeta")
 			{
-				if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+				if (currentSensor == "ETI 790" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
 					targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600);
 				}
 				else
 				{
-					if (fuelUnitKey == "ETI 790" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+					if (currentSensor == "ETI 790" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
 						targetValue = (double) FuelData.data.FuelFlow1;
 					}
 					else
 					{
-						if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+						if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
 							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
 						}
 						else
 						{
-							if (fuelUnitKey == "ETI 790" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+							if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
 								targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
 							}
 							else
 							{
-								if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+								if (currentSensor == "ETI 790" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
 									targetValue = (((double) FuelData.data.FuelFlow1) * 3600);
 								}
 								else
 								{
-									if (fuelUnitKey == "ETI 790" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+									if (currentSensor == "ETI 790" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
 										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow1);
 									}
 									else
 									{
-										if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+										if (currentSensor == "ETI 790" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
 											targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow1) * 3600);
 										}
 										else
 										{
-											if (fuelUnitKey == "ETI 790" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+											if (currentSensor == "ETI 790" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
 												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow1);
 											}
 											else
 											{
-												if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+												if (currentSensor == "ETI 791" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
 													targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600);
 												}
 												else
 												{
-													if (fuelUnitKey == "ETI 791" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+													if (currentSensor == "ETI 791" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
 														targetValue = (double) FuelData.data.FuelFlow2;
 													}
 													else
 													{
-														if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+														if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 														{
 															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
 														}
 														else
 														{
-															if (fuelUnitKey == "ETI 791" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+															if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 															{
 																targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
 															}
 															else
 															{
-																if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																if (currentSensor == "ETI 791" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																{
 																	targetValue = (((double) FuelData.data.FuelFlow2) * 3600);
 																}
 																else
 																{
-																	if (fuelUnitKey == "ETI 791" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																	if (currentSensor == "ETI 791" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																	{
 																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow2);
 																	}
 																	else
 																	{
-																		if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																		if (currentSensor == "ETI 791" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																		{
 																			targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow2) * 3600);
 																		}
 																		else
 																		{
-																			if (fuelUnitKey == "ETI 791" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																			if (currentSensor == "ETI 791" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																			{
 																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow2);
 																			}
 																			else
 																			{
-																				if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																				if (currentSensor == "ETI 792" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																				{
 																					targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600);
 																				}
 																				else
 																				{
-																					if (fuelUnitKey == "ETI 792" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																					if (currentSensor == "ETI 792" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																					{
 																						targetValue = (double) FuelData.data.FuelFlow3;
 																					}
 																					else
 																					{
-																						if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																						if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																						{
 																							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
 																						}
 																						else
 																						{
-																							if (fuelUnitKey == "ETI 792" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																							if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																							{
 																								targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
 																							}
 																							else
 																							{
-																								if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																								if (currentSensor == "ETI 792" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																								{
 																									targetValue = (((double) FuelData.data.FuelFlow3) * 3600);
 																								}
 																								else
 																								{
-																									if (fuelUnitKey == "ETI 792" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																									if (currentSensor == "ETI 792" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																									{
 																										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow3);
 																									}
 																									else
 																									{
-																										if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																										if (currentSensor == "ETI 792" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																										{
 																											targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow3) * 3600);
 																										}
 																										else
 																										{
-																											if (fuelUnitKey == "ETI 792" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																											if (currentSensor == "ETI 792" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																											{
 																												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow3);
 																											}
 																											else
 																											{
-																												if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																												if (currentSensor == "ETI 793" && fan0SensorType == "fulow" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																												{
 																													targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600);
 																												}
 																												else
 																												{
-																													if (fuelUnitKey == "ETI 793" && tempKey == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																													if (currentSensor == "ETI 793" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																													{
 																														targetValue = (double) FuelData.data.FuelFlow4;
 																													}
 																													else
 																													{
-																														if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																														if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																														{
 																															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
 																														}
 																														else
 																														{
-																															if (fuelUnitKey == "ETI 793" && tempKey == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																															if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																															{
 																																targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
 																															}
 																															else
 																															{
-																																if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																																if (currentSensor == "ETI 793" && fan0SensorType == "fukgh1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																{
 																																	targetValue = (((double) FuelData.data.FuelFlow4) * 3600);
 																																}
 																																else
 																																{
-																																	if (fuelUnitKey == "ETI 793" && tempKey == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																																	if (currentSensor == "ETI 793" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																	{
 																																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow4);
 																																	}
 																																	else
 																																	{
-																																		if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																																		if (currentSensor == "ETI 793" && fan0SensorType == "fupph1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																		{
 																																			targetValue = Conv.KGHRtoPPHJetA1(((double) FuelData.data.FuelFlow4) * 3600);
 																																		}
 																																		else
 																																		{
-																																			if (fuelUnitKey == "ETI 793" && tempKey == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
+																																			if (currentSensor == "ETI 793" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																			{
 																																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow4);
 																																			}

@@ -11,11 +11,11 @@ public sealed partial class FloatingToolForm : Form
     {
         if (IniFiles.ReadInstrumentIni("P01", "Current Sensor") != null)
         {
-            fuelUnitKey = IniFiles.ReadInstrumentIni("P01", "Current Sensor");
+            currentSensor = IniFiles.ReadInstrumentIni("P01", "Current Sensor");
         }
         else
         {
-            fuelUnitKey = "Output";
+            currentSensor = "Output";
         }
 
         if (IniFiles.ReadInstrumentIni("P01", "Air Cooler Fan1") != null)
@@ -61,32 +61,32 @@ public sealed partial class FloatingToolForm : Form
         {
             if (IniFiles.ReadInstrumentIni("CMP", "Sensor Type") == "Gauge")
             {
-                offValueKey = "gauge";
+                cmpSensorType = "gauge";
             }
             else if (IniFiles.ReadInstrumentIni("CMP", "Sensor Type") == "Vacuum")
             {
-                offValueKey = "vacuum";
+                cmpSensorType = "vacuum";
             }
         }
         else
         {
-            offValueKey = "vacuum";
+            cmpSensorType = "vacuum";
         }
 
         if (IniFiles.ReadInstrumentIni("CMP", "Temperature Type") != null)
         {
             if (IniFiles.ReadInstrumentIni("CMP", "Temperature Type") == "Gauge")
             {
-                onValueKey = "gauge";
+                cmpTemperatureType = "gauge";
             }
             else if (IniFiles.ReadInstrumentIni("CMP", "Temperature Type") == "Vacuum")
             {
-                onValueKey = "vacuum";
+                cmpTemperatureType = "vacuum";
             }
         }
         else
         {
-            onValueKey = "vacuum";
+            cmpTemperatureType = "vacuum";
         }
 
         if (IniFiles.ReadInstrumentIni("CMP", "Full Scale") != null) { MaxGauge = Double.Parse(IniFiles.ReadInstrumentIni("CMP", "Full Scale")); } else { MaxGauge = 1200; }
@@ -101,7 +101,7 @@ public sealed partial class FloatingToolForm : Form
         if (IniFiles.ReadInstrumentIni("CMP", "Max value") != null) { fuelLevel = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Max value")); } else { fuelLevel = 1000; }
         if (IniFiles.ReadInstrumentIni("CMP", "Limit value") != null) { oilPressure = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Limit value")); } else { oilPressure = 1200; }
 
-        if (offValueKey == "vacuum")
+        if (cmpSensorType == "vacuum")
         {
             PRESSURE_P01.Value = 0;
         }
@@ -194,7 +194,7 @@ public sealed partial class FloatingToolForm : Form
         TRG_04 = Instr.GetObject("TRG_04") as RingSector;
 
         if (IniFiles.ReadInstrumentIni("TRG", "Title") != null) { TRG_HEADER.Text = IniFiles.ReadInstrumentIni("TRG", "Title"); } else { TRG_HEADER.Text = CallerProbe.ai(298824151); }
-        if (IniFiles.ReadInstrumentIni("TRG", "Sensor Type") != null) { gearKey = IniFiles.ReadInstrumentIni("TRG", "Sensor Type"); } else { gearKey = CallerProbe.ai(298824156); }
+        if (IniFiles.ReadInstrumentIni("TRG", "Sensor Type") != null) { trgSensorType = IniFiles.ReadInstrumentIni("TRG", "Sensor Type"); } else { trgSensorType = CallerProbe.ai(298824156); }
         if (IniFiles.ReadInstrumentIni("TRG", "Scale Max") != null) { Trg01 = double.Parse(IniFiles.ReadInstrumentIni("TRG", "Scale Max")); } else { Trg01 = 5000; }
         if (IniFiles.ReadInstrumentIni("TRG", "Green Row From") != null) { voltPrevious = int.Parse(IniFiles.ReadInstrumentIni("TRG", "Green Row From")); } else { voltPrevious = 0; }
         if (IniFiles.ReadInstrumentIni("TRG", "Green Row To") != null) { pressurePrevious = int.Parse(IniFiles.ReadInstrumentIni("TRG", "Green Row To")); } else { pressurePrevious = Trg01; }
@@ -207,11 +207,11 @@ public sealed partial class FloatingToolForm : Form
         if (IniFiles.ReadInstrumentIni("TRG", "Max value") != null) { verticalSpeedPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Max value")); } else { verticalSpeedPrevious = 4950; }
         if (IniFiles.ReadInstrumentIni("TRG", "Limit value") != null) { bankPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Limit value")); } else { bankPrevious = 5000; }
 
-        if (gearKey == CallerProbe.ai(298824156))
+        if (trgSensorType == CallerProbe.ai(298824156))
         {
             TRG_DOT.Value = 0;
         }
-        else if (gearKey == CallerProbe.ai(298827678))
+        else if (trgSensorType == CallerProbe.ai(298827678))
         {
             TRG_DOT.Value = 1;
         }
@@ -251,7 +251,7 @@ public sealed partial class FloatingToolForm : Form
         FOURTH_03 = Instr.GetObject(CallerProbe.ai(298816319)) as RingSector;
         FOURTH_04 = Instr.GetObject(CallerProbe.ai(298816472)) as RingSector;
 
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Sensor Type") != null) { bankKey = IniFiles.ReadInstrumentIni(FourthSection, "Sensor Type"); } else { bankKey = CallerProbe.ai(298824174); }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Sensor Type") != null) { fourthSensorType = IniFiles.ReadInstrumentIni(FourthSection, "Sensor Type"); } else { fourthSensorType = CallerProbe.ai(298824174); }
         if (IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824304)) != null) { FOURTH_HEADER.Text = IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824304)); } else { FOURTH_HEADER.Text = CallerProbe.ai(298824091); }
         if (IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824291)) != null) { FOURTH_LABEL.Text = IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824291)); } else { FOURTH_LABEL.Text = FourthSection; }
         if (IniFiles.ReadInstrumentIni(FourthSection, "Full Scale") != null) { FourthMax = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Full Scale")); } else { FourthMax = 1900; }
@@ -318,11 +318,11 @@ public sealed partial class FloatingToolForm : Form
         }
         if (IniFiles.ReadInstrumentIni("ACV", "Sensor Type") != null)
         {
-            propKey = IniFiles.ReadInstrumentIni("ACV", "Sensor Type");
+            acvSensorType = IniFiles.ReadInstrumentIni("ACV", "Sensor Type");
         }
         else
         {
-            propKey = "AIR";
+            acvSensorType = "AIR";
         }
         if (IniFiles.ReadInstrumentIni("ACV", "Title") != null) { TEMP_FIELD.Text = IniFiles.ReadInstrumentIni("ACV", "Title"); } else { TEMP_FIELD.Text = CallerProbe.ai(298823799); }
         if (IniFiles.ReadInstrumentIni("ACV", "Min G From") != null) { mixtureValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Min G From")); } else { mixtureValue = 45; }
@@ -342,15 +342,15 @@ public sealed partial class FloatingToolForm : Form
         TEMPERATURE_MAX.MinLimit = pressureValue;
         TEMPERATURE_MAX.MaxLimit = fuelValue;
 
-        if (propKey == "AIR")
+        if (acvSensorType == "AIR")
         {
             TempSwitch.Value = 0;
         }
-        else if (propKey == "TEMPERATURE")
+        else if (acvSensorType == "TEMPERATURE")
         {
             TempSwitch.Value = 1;
         }
-        else if (propKey == CallerProbe.ai(298827198))
+        else if (acvSensorType == CallerProbe.ai(298827198))
         {
             TempSwitch.Value = 2;
         }
@@ -372,7 +372,7 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni(WberSection, "Minimum") != null) { WBER12 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Minimum")); } else { WBER12 = 0; }
         if (IniFiles.ReadInstrumentIni(WberSection, "Maximum") != null) { WBER11 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Maximum")); } else { WBER11 = 120; }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Sensor Type") != null) { fuelKey = IniFiles.ReadInstrumentIni(WberSection, "Sensor Type"); } else { fuelKey = "AIR"; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Sensor Type") != null) { wberSensorType = IniFiles.ReadInstrumentIni(WberSection, "Sensor Type"); } else { wberSensorType = "AIR"; }
         if (IniFiles.ReadInstrumentIni(WberSection, "Title") != null) { WBER_HEADER.Text = IniFiles.ReadInstrumentIni(WberSection, "Title"); } else { WBER_HEADER.Text = CallerProbe.ai(298823711); }
         if (IniFiles.ReadInstrumentIni(WberSection, "Min G From") != null) { oilValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Min G From")); } else { oilValue = 110; }
         if (IniFiles.ReadInstrumentIni(WberSection, "Min G To") != null) { rpmSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Min G To")); } else { rpmSmoothed = 120; }
@@ -390,15 +390,15 @@ public sealed partial class FloatingToolForm : Form
         WBER_BOT_L.MinLimit = headingSmoothed;
         WBER_BOT_L.MaxLimit = verticalSpeedSmoothed;
 
-        if (fuelKey == "AIR")
+        if (wberSensorType == "AIR")
         {
             WBER_SW.Value = 0;
         }
-        else if (fuelKey == "TEMPERATURE")
+        else if (wberSensorType == "TEMPERATURE")
         {
             WBER_SW.Value = 1;
         }
-        else if (fuelKey == CallerProbe.ai(298827198))
+        else if (wberSensorType == CallerProbe.ai(298827198))
         {
             WBER_SW.Value = 2;
         }
@@ -425,32 +425,32 @@ public sealed partial class FloatingToolForm : Form
         {
             if (IniFiles.ReadInstrumentIni(Wber2Section, "Sensor Type") == "Gauge")
             {
-                altitudeKey = "gauge";
+                wber2SensorType = "gauge";
             }
             else if (IniFiles.ReadInstrumentIni(Wber2Section, "Sensor Type") == "Vacuum")
             {
-                altitudeKey = "vacuum";
+                wber2SensorType = "vacuum";
             }
         }
         else
         {
-            altitudeKey = "vacuum";
+            wber2SensorType = "vacuum";
         }
 
         if (IniFiles.ReadInstrumentIni(Wber2Section, "Temperature Type") != null)
         {
             if (IniFiles.ReadInstrumentIni(Wber2Section, "Temperature Type") == "Gauge")
             {
-                headingKey = "gauge";
+                wber2TemperatureType = "gauge";
             }
             else if (IniFiles.ReadInstrumentIni(Wber2Section, "Temperature Type") == "Vacuum")
             {
-                headingKey = "vacuum";
+                wber2TemperatureType = "vacuum";
             }
         }
         else
         {
-            headingKey = "vacuum";
+            wber2TemperatureType = "vacuum";
         }
 
         if (IniFiles.ReadInstrumentIni(Wber2Section, "Title") != null) { WBER2_HEADER.Text = IniFiles.ReadInstrumentIni(Wber2Section, "Title"); } else { WBER2_HEADER.Text = CallerProbe.ai(298823737); }
@@ -461,11 +461,11 @@ public sealed partial class FloatingToolForm : Form
         if (IniFiles.ReadInstrumentIni(Wber2Section, "Safety Start") != null) { trimSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Safety Start")); } else { trimSmoothed = 5; }
         if (IniFiles.ReadInstrumentIni(Wber2Section, "Safety End") != null) { rudderSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Safety End")); } else { rudderSmoothed = 15; }
 
-        if (altitudeKey == "vacuum")
+        if (wber2SensorType == "vacuum")
         {
             WBER2_SW.Value = 0;
         }
-        else if (altitudeKey == "gauge")
+        else if (wber2SensorType == "gauge")
         {
             WBER2_SW.Value = 1;
         }
@@ -497,9 +497,9 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni(Fan1Section, "Minimum") != null) { FAN1_VAL = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Minimum")); } else { FAN1_VAL = 0; }
         if (IniFiles.ReadInstrumentIni(Fan1Section, "Maximum") != null) { FAN1_VALLim = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Maximum")); } else { FAN1_VALLim = 100; }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Sensor Type") != null) { bankKeyB = IniFiles.ReadInstrumentIni(Fan1Section, "Sensor Type"); } else { bankKeyB = CallerProbe.ai(298823899); }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824021)) != null) { vsiKey = IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824021)); } else { vsiKey = CallerProbe.ai(298823877); }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824006)) != null) { airspeedKey = IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824006)); } else { airspeedKey = CallerProbe.ai(298823942); }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Sensor Type") != null) { fan1SensorType = IniFiles.ReadInstrumentIni(Fan1Section, "Sensor Type"); } else { fan1SensorType = CallerProbe.ai(298823899); }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824021)) != null) { fan1FuelType = IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824021)); } else { fan1FuelType = CallerProbe.ai(298823877); }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824006)) != null) { fan1Tank = IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824006)); } else { fan1Tank = CallerProbe.ai(298823942); }
         if (IniFiles.ReadInstrumentIni(Fan1Section, "Title") != null) { HEADER_FAN1.Text = IniFiles.ReadInstrumentIni(Fan1Section, "Title"); } else { HEADER_FAN1.Text = CallerProbe.ai(298823920); }
         if (IniFiles.ReadInstrumentIni(Fan1Section, "Min G From") != null) { aileronSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Min G From")); } else { aileronSmoothed = 90; }
         if (IniFiles.ReadInstrumentIni(Fan1Section, "Min G To") != null) { elevatorSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Min G To")); } else { elevatorSmoothed = 100; }
@@ -517,19 +517,19 @@ public sealed partial class FloatingToolForm : Form
         FAN1_YEL.MinLimit = tempSmoothed;
         FAN1_YEL.MaxLimit = voltSmoothed;
 
-        if (bankKeyB == CallerProbe.ai(298823899))
+        if (fan1SensorType == CallerProbe.ai(298823899))
         {
             FAN1.Value = 0;
         }
-        else if (bankKeyB == CallerProbe.ai(298821216))
+        else if (fan1SensorType == CallerProbe.ai(298821216))
         {
             FAN1.Value = 1;
         }
-        else if (bankKeyB == CallerProbe.ai(298821139))
+        else if (fan1SensorType == CallerProbe.ai(298821139))
         {
             FAN1.Value = 2;
         }
-        else if (bankKeyB == CallerProbe.ai(298821150))
+        else if (fan1SensorType == CallerProbe.ai(298821150))
         {
             FAN1.Value = 3;
         }
@@ -552,9 +552,9 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni(Fan2Section, "Minimum") != null) { FAN2_VAL = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Minimum")); } else { FAN2_VAL = 0; }
         if (IniFiles.ReadInstrumentIni(Fan2Section, "Maximum") != null) { FAN2_VALLim = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Maximum")); } else { FAN2_VALLim = 100; }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Sensor Type") != null) { rpmKey = IniFiles.ReadInstrumentIni(Fan2Section, "Sensor Type"); } else { rpmKey = CallerProbe.ai(298823899); }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824021)) != null) { oilKey = IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824021)); } else { oilKey = CallerProbe.ai(298823877); }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824006)) != null) { pressureKey = IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824006)); } else { pressureKey = CallerProbe.ai(298823942); }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Sensor Type") != null) { fan2SensorType = IniFiles.ReadInstrumentIni(Fan2Section, "Sensor Type"); } else { fan2SensorType = CallerProbe.ai(298823899); }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824021)) != null) { fan2FuelType = IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824021)); } else { fan2FuelType = CallerProbe.ai(298823877); }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824006)) != null) { fan2Tank = IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824006)); } else { fan2Tank = CallerProbe.ai(298823942); }
         if (IniFiles.ReadInstrumentIni(Fan2Section, "Title") != null) { HEADER_FAN2.Text = IniFiles.ReadInstrumentIni(Fan2Section, "Title"); } else { HEADER_FAN2.Text = CallerProbe.ai(298823920); }
         if (IniFiles.ReadInstrumentIni(Fan2Section, "Min G From") != null) { fuelSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Min G From")); } else { fuelSmoothed = 90; }
         if (IniFiles.ReadInstrumentIni(Fan2Section, "Min G To") != null) { oilSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Min G To")); } else { oilSmoothed = 100; }
@@ -572,19 +572,19 @@ public sealed partial class FloatingToolForm : Form
         FAN2_YEL.MinLimit = mixtureSmoothed;
         FAN2_YEL.MaxLimit = propTarget;
 
-        if (rpmKey == CallerProbe.ai(298823899))
+        if (fan2SensorType == CallerProbe.ai(298823899))
         {
             FAN2.Value = 0;
         }
-        else if (rpmKey == CallerProbe.ai(298821216))
+        else if (fan2SensorType == CallerProbe.ai(298821216))
         {
             FAN2.Value = 1;
         }
-        else if (rpmKey == CallerProbe.ai(298821139))
+        else if (fan2SensorType == CallerProbe.ai(298821139))
         {
             FAN2.Value = 2;
         }
-        else if (rpmKey == CallerProbe.ai(298821150))
+        else if (fan2SensorType == CallerProbe.ai(298821150))
         {
             FAN2.Value = 3;
         }
@@ -607,8 +607,8 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni(Fan0Section, "Minimum") != null) { FAN0_VAL = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Minimum")); } else { FAN0_VAL = 0; }
         if (IniFiles.ReadInstrumentIni(Fan0Section, "Maximum") != null) { FAN0_VALLim = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Maximum")); } else { FAN0_VALLim = 100; }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Sensor Type") != null) { tempKey = IniFiles.ReadInstrumentIni(Fan0Section, "Sensor Type"); } else { tempKey = CallerProbe.ai(298823812); }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, CallerProbe.ai(298824021)) != null) { voltKey = IniFiles.ReadInstrumentIni(Fan0Section, CallerProbe.ai(298824021)); } else { voltKey = CallerProbe.ai(298823877); }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Sensor Type") != null) { fan0SensorType = IniFiles.ReadInstrumentIni(Fan0Section, "Sensor Type"); } else { fan0SensorType = CallerProbe.ai(298823812); }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, CallerProbe.ai(298824021)) != null) { fan0FuelType = IniFiles.ReadInstrumentIni(Fan0Section, CallerProbe.ai(298824021)); } else { fan0FuelType = CallerProbe.ai(298823877); }
         if (IniFiles.ReadInstrumentIni(Fan0Section, "Title") != null) { HEADER_FAN0.Text = IniFiles.ReadInstrumentIni(Fan0Section, "Title"); } else { HEADER_FAN0.Text = CallerProbe.ai(298823858); }
         if (IniFiles.ReadInstrumentIni(Fan0Section, "Min G From") != null) { mixtureTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Min G From")); } else { mixtureTarget = 0; }
         if (IniFiles.ReadInstrumentIni(Fan0Section, "Min G To") != null) { gearTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Min G To")); } else { gearTarget = 0; }
@@ -626,19 +626,19 @@ public sealed partial class FloatingToolForm : Form
         FAN0_YEL.MinLimit = pressureTarget;
         FAN0_YEL.MaxLimit = fuelTarget;
 
-        if (tempKey == CallerProbe.ai(298823812))
+        if (fan0SensorType == CallerProbe.ai(298823812))
         {
             FAN0.Value = 0;
         }
-        else if (tempKey == CallerProbe.ai(298820859))
+        else if (fan0SensorType == CallerProbe.ai(298820859))
         {
             FAN0.Value = 1;
         }
-        else if (tempKey == CallerProbe.ai(298820833))
+        else if (fan0SensorType == CallerProbe.ai(298820833))
         {
             FAN0.Value = 2;
         }
-        else if (tempKey == CallerProbe.ai(298820845))
+        else if (fan0SensorType == CallerProbe.ai(298820845))
         {
             FAN0.Value = 3;
         }

@@ -166,23 +166,23 @@ public sealed partial class FloatingToolForm : Form
 	private bool isInstrumentLocked = false;
 	private bool avionicsRequired = true;
 	private int defaultStepping = Utility.InstrumentSettings.defaultStepping;
-	private string fuelUnitKey = CallerProbe.ai(298824037);
-	private string offValueKey = CallerProbe.ai(298821906);
-	private string onValueKey = CallerProbe.ai(298821906);
-	private string gearKey = CallerProbe.ai(298824156);
-	private string bankKey = CallerProbe.ai(298824174);
-	private string propKey = CallerProbe.ai(298823753);
-	private string fuelKey = CallerProbe.ai(298823753);
-	private string altitudeKey = CallerProbe.ai(298821906);
-	private string headingKey = CallerProbe.ai(298821906);
-	private string airspeedKey = CallerProbe.ai(298824037);
-	private string vsiKey = CallerProbe.ai(298823877);
-	private string bankKeyB = CallerProbe.ai(298823899);
-	private string pressureKey = CallerProbe.ai(298823825);
-	private string oilKey = CallerProbe.ai(298823877);
-	private string rpmKey = CallerProbe.ai(298823899);
-	private string voltKey = CallerProbe.ai(298823877);
-	private string tempKey = CallerProbe.ai(298823812);
+	private string currentSensor = CallerProbe.ai(298824037);
+	private string cmpSensorType = CallerProbe.ai(298821906);
+	private string cmpTemperatureType = CallerProbe.ai(298821906);
+	private string trgSensorType = CallerProbe.ai(298824156);
+	private string fourthSensorType = CallerProbe.ai(298824174);
+	private string acvSensorType = CallerProbe.ai(298823753);
+	private string wberSensorType = CallerProbe.ai(298823753);
+	private string wber2SensorType = CallerProbe.ai(298821906);
+	private string wber2TemperatureType = CallerProbe.ai(298821906);
+	private string fan1Tank = CallerProbe.ai(298824037);
+	private string fan1FuelType = CallerProbe.ai(298823877);
+	private string fan1SensorType = CallerProbe.ai(298823899);
+	private string fan2Tank = CallerProbe.ai(298823825);
+	private string fan2FuelType = CallerProbe.ai(298823877);
+	private string fan2SensorType = CallerProbe.ai(298823899);
+	private string fan0FuelType = CallerProbe.ai(298823877);
+	private string fan0SensorType = CallerProbe.ai(298823812);
 
 	public FloatingToolForm()
 	{
