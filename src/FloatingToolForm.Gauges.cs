@@ -10,16 +10,16 @@ public sealed partial class FloatingToolForm
 	// refreshTimer: moves each gauge one step towards the target that RefreshInstruments set, and shows its value.
 	private void StepInstruments(object sender, EventArgs e)
 	{
-		if (rollIndex > 0) { rollIndex--; throttleSlider.Value += rollValue; drawThrottle(throttleSlider.Value); }
-		if (pitchIndex > 0) { pitchIndex--; propSlider.Value += rollTarget; drawProp(propSlider.Value); }
-		if (yawIndex > 0) { yawIndex--; mixtureSlider.Value += pitchValue; drawMixture(mixtureSlider.Value); }
-		if (throttleIndex > 0) { throttleIndex--; flapsSlider.Value += pitchTarget; drawFlaps(flapsSlider.Value); }
-		if (flapIndex > 0) { flapIndex--; trimSlider.Value += yawValue; drawTrim(trimSlider.Value); }
-		if (trimIndex > 0) { trimIndex--; rudderSlider.Value += yawTarget; drawRudder(rudderSlider.Value); }
-		if (rudderIndex > 0) { rudderIndex--; aileronSlider.Value += throttleValue; drawAileron(aileronSlider.Value); }
-		if (aileronIndex > 0) { aileronIndex--; elevatorSlider.Value += throttleTarget; drawElevator(elevatorSlider.Value); }
-		if (elevatorIndex > 0) { elevatorIndex--; brakeSlider.Value += flapValue; drawBrake(brakeSlider.Value); }
-		if (brakeIndex > 0) { brakeIndex--; gearSlider.Value += trimValue; drawGear(gearSlider.Value); }
+		if (throttleSteps > 0) { throttleSteps--; throttleSlider.Value += throttleStep; drawThrottle(throttleSlider.Value); }
+		if (propSteps > 0) { propSteps--; propSlider.Value += propStep; drawProp(propSlider.Value); }
+		if (mixtureSteps > 0) { mixtureSteps--; mixtureSlider.Value += mixtureStep; drawMixture(mixtureSlider.Value); }
+		if (flapsSteps > 0) { flapsSteps--; flapsSlider.Value += flapsStep; drawFlaps(flapsSlider.Value); }
+		if (trimSteps > 0) { trimSteps--; trimSlider.Value += trimStep; drawTrim(trimSlider.Value); }
+		if (rudderSteps > 0) { rudderSteps--; rudderSlider.Value += rudderStep; drawRudder(rudderSlider.Value); }
+		if (aileronSteps > 0) { aileronSteps--; aileronSlider.Value += aileronStep; drawAileron(aileronSlider.Value); }
+		if (elevatorSteps > 0) { elevatorSteps--; elevatorSlider.Value += elevatorStep; drawElevator(elevatorSlider.Value); }
+		if (brakeSteps > 0) { brakeSteps--; brakeSlider.Value += brakeStep; drawBrake(brakeSlider.Value); }
+		if (gearSteps > 0) { gearSteps--; gearSlider.Value += gearStep; drawGear(gearSlider.Value); }
 	}
 
 	// ITT

@@ -154,13 +154,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			rollIndex = defaultStepping;
-			rollValue = (targetValue - currentValue) / (double) rollIndex;
+			throttleSteps = defaultStepping;
+			throttleStep = (targetValue - currentValue) / (double) throttleSteps;
 		}
 		else
 		{
-			rollIndex = 0;
-			rollValue = (double) 0;
+			throttleSteps = 0;
+			throttleStep = (double) 0;
 		}
 		currentValue = propSlider.Value;
 		targetValue = (double) 0;
@@ -191,13 +191,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			pitchIndex = defaultStepping;
-			rollTarget = (targetValue - currentValue) / (double) pitchIndex;
+			propSteps = defaultStepping;
+			propStep = (targetValue - currentValue) / (double) propSteps;
 		}
 		else
 		{
-			pitchIndex = 0;
-			rollTarget = (double) 0;
+			propSteps = 0;
+			propStep = (double) 0;
 		}
 		currentValue = mixtureSlider.Value;
 		targetValue = (double) 0;
@@ -268,13 +268,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			yawIndex = defaultStepping;
-			pitchValue = (targetValue - currentValue) / (double) yawIndex;
+			mixtureSteps = defaultStepping;
+			mixtureStep = (targetValue - currentValue) / (double) mixtureSteps;
 		}
 		else
 		{
-			yawIndex = 0;
-			pitchValue = (double) 0;
+			mixtureSteps = 0;
+			mixtureStep = (double) 0;
 		}
 		currentValue = flapsSlider.Value;
 		targetValue = (double) 0;
@@ -345,13 +345,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			throttleIndex = defaultStepping;
-			pitchTarget = (targetValue - currentValue) / (double) throttleIndex;
+			flapsSteps = defaultStepping;
+			flapsStep = (targetValue - currentValue) / (double) flapsSteps;
 		}
 		else
 		{
-			throttleIndex = 0;
-			pitchTarget = (double) 0;
+			flapsSteps = 0;
+			flapsStep = (double) 0;
 		}
 		currentValue = trimSlider.Value;
 		targetValue = (double) 0;
@@ -450,13 +450,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (targetValue != currentValue)
 		{
-			flapIndex = defaultStepping;
-			yawValue = (targetValue - currentValue) / (double) flapIndex;
+			trimSteps = defaultStepping;
+			trimStep = (targetValue - currentValue) / (double) trimSteps;
 		}
 		else
 		{
-			flapIndex = 0;
-			yawValue = (double) 0;
+			trimSteps = 0;
+			trimStep = (double) 0;
 		}
 		currentValue = rudderSlider.Value;
 		targetValue = (double) 0;
@@ -555,13 +555,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (targetValue != currentValue)
 		{
-			trimIndex = defaultStepping;
-			yawTarget = (targetValue - currentValue) / (double) trimIndex;
+			rudderSteps = defaultStepping;
+			rudderStep = (targetValue - currentValue) / (double) rudderSteps;
 		}
 		else
 		{
-			trimIndex = 0;
-			yawTarget = (double) 0;
+			rudderSteps = 0;
+			rudderStep = (double) 0;
 		}
 		targetValue = (double) 0;
 		currentValue = aileronSlider.Value;
@@ -648,13 +648,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			rudderIndex = defaultStepping;
-			throttleValue = (targetValue - currentValue) / (double) rudderIndex;
+			aileronSteps = defaultStepping;
+			aileronStep = (targetValue - currentValue) / (double) aileronSteps;
 		}
 		else
 		{
-			rudderIndex = 0;
-			throttleValue = (double) 0;
+			aileronSteps = 0;
+			aileronStep = (double) 0;
 		}
 		targetValue = (double) 0;
 		currentValue = elevatorSlider.Value;
@@ -1529,13 +1529,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			aileronIndex = defaultStepping;
-			throttleTarget = (targetValue - currentValue) / (double) aileronIndex;
+			elevatorSteps = defaultStepping;
+			elevatorStep = (targetValue - currentValue) / (double) elevatorSteps;
 		}
 		else
 		{
-			aileronIndex = 0;
-			throttleTarget = (double) 0;
+			elevatorSteps = 0;
+			elevatorStep = (double) 0;
 		}
 		targetValue = (double) 0;
 		currentValue = brakeSlider.Value;
@@ -2410,13 +2410,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			elevatorIndex = defaultStepping;
-			flapValue = (targetValue - currentValue) / (double) elevatorIndex;
+			brakeSteps = defaultStepping;
+			brakeStep = (targetValue - currentValue) / (double) brakeSteps;
 		}
 		else
 		{
-			elevatorIndex = 0;
-			flapValue = (double) 0;
+			brakeSteps = 0;
+			brakeStep = (double) 0;
 		}
 		targetValue = (double) 0;
 		currentValue = gearSlider.Value;
@@ -2873,13 +2873,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (currentValue != targetValue)
 		{
-			brakeIndex = defaultStepping;
-			trimValue = (targetValue - currentValue) / (double) brakeIndex;
+			gearSteps = defaultStepping;
+			gearStep = (targetValue - currentValue) / (double) gearSteps;
 		}
 		else
 		{
-			brakeIndex = 0;
-			trimValue = (double) 0;
+			gearSteps = 0;
+			gearStep = (double) 0;
 		}
 		if (fuelGroup.Visible != !PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
