@@ -90,16 +90,16 @@ public sealed partial class FloatingToolForm : Form
         }
 
         if (IniFiles.ReadInstrumentIni("CMP", "Full Scale") != null) { MaxGauge = Double.Parse(IniFiles.ReadInstrumentIni("CMP", "Full Scale")); } else { MaxGauge = 1200; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Green Row From") != null) { rudderValue = int.Parse(IniFiles.ReadInstrumentIni("CMP", "Green Row From")); } else { rudderValue = 0; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Green Row To") != null) { rudderTarget = int.Parse(IniFiles.ReadInstrumentIni("CMP", "Green Row To")); } else { rudderTarget = MaxGauge; }
-        if (IniFiles.ReadInstrumentIni("CMP", "green top end") != null) { aileronValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "green top end")); } else { aileronValue = 0; }
-        if (IniFiles.ReadInstrumentIni("CMP", "green top start") != null) { aileronTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "green top start")); } else { aileronTarget = 0; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Green high from") != null) { elevatorValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green high from")); } else { elevatorValue = 0; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Green high to") != null) { elevatorTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green high to")); } else { elevatorTarget = 0; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Green low start") != null) { brakeValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green low start")); } else { brakeValue = 0; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Green low end") != null) { brakeTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green low end")); } else { brakeTarget = 0; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Max value") != null) { fuelLevel = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Max value")); } else { fuelLevel = 1000; }
-        if (IniFiles.ReadInstrumentIni("CMP", "Limit value") != null) { oilPressure = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Limit value")); } else { oilPressure = 1200; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Green Row From") != null) { cmpGreenRowFrom = int.Parse(IniFiles.ReadInstrumentIni("CMP", "Green Row From")); } else { cmpGreenRowFrom = 0; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Green Row To") != null) { cmpGreenRowTo = int.Parse(IniFiles.ReadInstrumentIni("CMP", "Green Row To")); } else { cmpGreenRowTo = MaxGauge; }
+        if (IniFiles.ReadInstrumentIni("CMP", "green top end") != null) { cmpGreenTopEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "green top end")); } else { cmpGreenTopEnd = 0; }
+        if (IniFiles.ReadInstrumentIni("CMP", "green top start") != null) { cmpGreenTopStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "green top start")); } else { cmpGreenTopStart = 0; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Green high from") != null) { cmpGreenHighFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green high from")); } else { cmpGreenHighFrom = 0; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Green high to") != null) { cmpGreenHighTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green high to")); } else { cmpGreenHighTo = 0; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Green low start") != null) { cmpGreenLowStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green low start")); } else { cmpGreenLowStart = 0; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Green low end") != null) { cmpGreenLowEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Green low end")); } else { cmpGreenLowEnd = 0; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Max value") != null) { cmpMaxValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Max value")); } else { cmpMaxValue = 1000; }
+        if (IniFiles.ReadInstrumentIni("CMP", "Limit value") != null) { cmpLimitValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("CMP", "Limit value")); } else { cmpLimitValue = 1200; }
 
         if (cmpSensorType == "vacuum")
         {
@@ -113,24 +113,24 @@ public sealed partial class FloatingToolForm : Form
         Multiple = 235 / MaxGauge;
         P01_VAL.Maximum = MaxGauge;
 
-        P01_COLOR.StartAngle = Multiple * rudderValue + (85 + 10);
-        P01_COLOR.SweepAngle = Multiple * (rudderTarget - rudderValue);
+        P01_COLOR.StartAngle = Multiple * cmpGreenRowFrom + (85 + 10);
+        P01_COLOR.SweepAngle = Multiple * (cmpGreenRowTo - cmpGreenRowFrom);
 
-        P001.StartAngle = Multiple * aileronValue + (85 + 10);
-        P001.SweepAngle = Multiple * (aileronTarget - aileronValue);
+        P001.StartAngle = Multiple * cmpGreenTopEnd + (85 + 10);
+        P001.SweepAngle = Multiple * (cmpGreenTopStart - cmpGreenTopEnd);
 
-        P002.StartAngle = Multiple * elevatorValue + (85 + 10);
-        P002.SweepAngle = Multiple * (elevatorTarget - elevatorValue);
+        P002.StartAngle = Multiple * cmpGreenHighFrom + (85 + 10);
+        P002.SweepAngle = Multiple * (cmpGreenHighTo - cmpGreenHighFrom);
 
-        P003.StartAngle = Multiple * brakeValue + (85 + 10);
-        P003.SweepAngle = Multiple * (brakeTarget - brakeValue);
+        P003.StartAngle = Multiple * cmpGreenLowStart + (85 + 10);
+        P003.SweepAngle = Multiple * (cmpGreenLowEnd - cmpGreenLowStart);
 
-        P004.StartAngle = Multiple * fuelLevel + (85 + 10);
-        P004.SweepAngle = Multiple * (oilPressure - fuelLevel);
+        P004.StartAngle = Multiple * cmpMaxValue + (85 + 10);
+        P004.SweepAngle = Multiple * (cmpLimitValue - cmpMaxValue);
         #endregion
 
         #region TMP Field
-        double Temp01 = 0;
+        double TmpMax = 0;
 
         Scale TMP_VAL; RingSector TMP_COLOR; RingSector TMP_01; RingSector TMP_02; RingSector TMP_03; RingSector TMP_04;
         PerpetuumSoft.Instrumentation.Model.Label TMP_HEADER; PerpetuumSoft.Instrumentation.Model.Label TMP_LABEL;
@@ -146,40 +146,40 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni("TMP", CallerProbe.ai(298824304)) != null) { TMP_HEADER.Text = IniFiles.ReadInstrumentIni("TMP", CallerProbe.ai(298824304)); } else { TMP_HEADER.Text = "TMP"; }
         if (IniFiles.ReadInstrumentIni("TMP", CallerProbe.ai(298824291)) != null) { TMP_LABEL.Text = IniFiles.ReadInstrumentIni("TMP", CallerProbe.ai(298824291)); } else { TMP_LABEL.Text = CallerProbe.ai(298823995); }
-        if (IniFiles.ReadInstrumentIni("TMP", "Full Scale") != null) { Temp01 = double.Parse(IniFiles.ReadInstrumentIni("TMP", "Full Scale")); } else { Temp01 = 110; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Green Row From") != null) { oilTemperature = int.Parse(IniFiles.ReadInstrumentIni("TMP", "Green Row From")); } else { oilTemperature = 0; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Green Row To") != null) { rpmValue = int.Parse(IniFiles.ReadInstrumentIni("TMP", "Green Row To")); } else { rpmValue = Temp01; }
-        if (IniFiles.ReadInstrumentIni("TMP", "green top end") != null) { airspeedValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "green top end")); } else { airspeedValue = 0; }
-        if (IniFiles.ReadInstrumentIni("TMP", "green top start") != null) { altitudeValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "green top start")); } else { altitudeValue = 0; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Green high from") != null) { headingValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green high from")); } else { headingValue = 0; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Green high to") != null) { verticalSpeedValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green high to")); } else { verticalSpeedValue = 0; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Green low start") != null) { bankValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green low start")); } else { bankValue = 0; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Green low end") != null) { pitchAngle = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green low end")); } else { pitchAngle = 0; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Max value") != null) { gearPosition = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Max value")); } else { gearPosition = 100; }
-        if (IniFiles.ReadInstrumentIni("TMP", "Limit value") != null) { tempPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Limit value")); } else { tempPrevious = 110; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Full Scale") != null) { TmpMax = double.Parse(IniFiles.ReadInstrumentIni("TMP", "Full Scale")); } else { TmpMax = 110; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Green Row From") != null) { tmpGreenRowFrom = int.Parse(IniFiles.ReadInstrumentIni("TMP", "Green Row From")); } else { tmpGreenRowFrom = 0; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Green Row To") != null) { tmpGreenRowTo = int.Parse(IniFiles.ReadInstrumentIni("TMP", "Green Row To")); } else { tmpGreenRowTo = TmpMax; }
+        if (IniFiles.ReadInstrumentIni("TMP", "green top end") != null) { tmpGreenTopEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "green top end")); } else { tmpGreenTopEnd = 0; }
+        if (IniFiles.ReadInstrumentIni("TMP", "green top start") != null) { tmpGreenTopStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "green top start")); } else { tmpGreenTopStart = 0; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Green high from") != null) { tmpGreenHighFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green high from")); } else { tmpGreenHighFrom = 0; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Green high to") != null) { tmpGreenHighTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green high to")); } else { tmpGreenHighTo = 0; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Green low start") != null) { tmpGreenLowStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green low start")); } else { tmpGreenLowStart = 0; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Green low end") != null) { tmpGreenLowEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Green low end")); } else { tmpGreenLowEnd = 0; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Max value") != null) { tmpMaxValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Max value")); } else { tmpMaxValue = 100; }
+        if (IniFiles.ReadInstrumentIni("TMP", "Limit value") != null) { tmpLimitValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TMP", "Limit value")); } else { tmpLimitValue = 110; }
 
-        Multiple = 235 / Temp01;
+        Multiple = 235 / TmpMax;
 
-        TMP_VAL.Maximum = Temp01;
+        TMP_VAL.Maximum = TmpMax;
 
-        TMP_COLOR.StartAngle = Multiple * oilTemperature + (85 + 10);
-        TMP_COLOR.SweepAngle = Multiple * (rpmValue - oilTemperature);
+        TMP_COLOR.StartAngle = Multiple * tmpGreenRowFrom + (85 + 10);
+        TMP_COLOR.SweepAngle = Multiple * (tmpGreenRowTo - tmpGreenRowFrom);
 
-        TMP_01.StartAngle = Multiple * airspeedValue + (85 + 10);
-        TMP_01.SweepAngle = Multiple * (altitudeValue - airspeedValue);
+        TMP_01.StartAngle = Multiple * tmpGreenTopEnd + (85 + 10);
+        TMP_01.SweepAngle = Multiple * (tmpGreenTopStart - tmpGreenTopEnd);
 
-        TMP_02.StartAngle = Multiple * headingValue + (85 + 10);
-        TMP_02.SweepAngle = Multiple * (verticalSpeedValue - headingValue);
+        TMP_02.StartAngle = Multiple * tmpGreenHighFrom + (85 + 10);
+        TMP_02.SweepAngle = Multiple * (tmpGreenHighTo - tmpGreenHighFrom);
 
-        TMP_03.StartAngle = Multiple * bankValue + (85 + 10);
-        TMP_03.SweepAngle = Multiple * (pitchAngle - bankValue);
+        TMP_03.StartAngle = Multiple * tmpGreenLowStart + (85 + 10);
+        TMP_03.SweepAngle = Multiple * (tmpGreenLowEnd - tmpGreenLowStart);
 
-        TMP_04.StartAngle = Multiple * gearPosition + (85 + 10);
-        TMP_04.SweepAngle = Multiple * (tempPrevious - gearPosition);
+        TMP_04.StartAngle = Multiple * tmpMaxValue + (85 + 10);
+        TMP_04.SweepAngle = Multiple * (tmpLimitValue - tmpMaxValue);
         #endregion
 
         #region TRG Field
-        double Trg01 = 0.0;
+        double TrgMax = 0.0;
         PerpetuumSoft.Instrumentation.Model.Label TRG_HEADER = Instr.GetObject("TRG_HEADER") as PerpetuumSoft.Instrumentation.Model.Label;
         Slider TRG_DOT; Scale TRG_VAL; RingSector TRG_COLOR; RingSector TRG_01; RingSector TRG_02; RingSector TRG_03; RingSector TRG_04;
 
@@ -195,17 +195,17 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni("TRG", "Title") != null) { TRG_HEADER.Text = IniFiles.ReadInstrumentIni("TRG", "Title"); } else { TRG_HEADER.Text = CallerProbe.ai(298824151); }
         if (IniFiles.ReadInstrumentIni("TRG", "Sensor Type") != null) { trgSensorType = IniFiles.ReadInstrumentIni("TRG", "Sensor Type"); } else { trgSensorType = CallerProbe.ai(298824156); }
-        if (IniFiles.ReadInstrumentIni("TRG", "Scale Max") != null) { Trg01 = double.Parse(IniFiles.ReadInstrumentIni("TRG", "Scale Max")); } else { Trg01 = 5000; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Green Row From") != null) { voltPrevious = int.Parse(IniFiles.ReadInstrumentIni("TRG", "Green Row From")); } else { voltPrevious = 0; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Green Row To") != null) { pressurePrevious = int.Parse(IniFiles.ReadInstrumentIni("TRG", "Green Row To")); } else { pressurePrevious = Trg01; }
-        if (IniFiles.ReadInstrumentIni("TRG", "green top end") != null) { fuelPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "green top end")); } else { fuelPrevious = 4800; }
-        if (IniFiles.ReadInstrumentIni("TRG", "green top start") != null) { oilPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "green top start")); } else { oilPrevious = 4950; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Green high from") != null) { rpmPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green high from")); } else { rpmPrevious = 0; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Green high to") != null) { airspeedPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green high to")); } else { airspeedPrevious = 0; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Green low start") != null) { altitudePrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green low start")); } else { altitudePrevious = 0; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Green low end") != null) { headingPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green low end")); } else { headingPrevious = 0; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Max value") != null) { verticalSpeedPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Max value")); } else { verticalSpeedPrevious = 4950; }
-        if (IniFiles.ReadInstrumentIni("TRG", "Limit value") != null) { bankPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Limit value")); } else { bankPrevious = 5000; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Scale Max") != null) { TrgMax = double.Parse(IniFiles.ReadInstrumentIni("TRG", "Scale Max")); } else { TrgMax = 5000; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Green Row From") != null) { trgGreenRowFrom = int.Parse(IniFiles.ReadInstrumentIni("TRG", "Green Row From")); } else { trgGreenRowFrom = 0; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Green Row To") != null) { trgGreenRowTo = int.Parse(IniFiles.ReadInstrumentIni("TRG", "Green Row To")); } else { trgGreenRowTo = TrgMax; }
+        if (IniFiles.ReadInstrumentIni("TRG", "green top end") != null) { trgGreenTopEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "green top end")); } else { trgGreenTopEnd = 4800; }
+        if (IniFiles.ReadInstrumentIni("TRG", "green top start") != null) { trgGreenTopStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "green top start")); } else { trgGreenTopStart = 4950; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Green high from") != null) { trgGreenHighFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green high from")); } else { trgGreenHighFrom = 0; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Green high to") != null) { trgGreenHighTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green high to")); } else { trgGreenHighTo = 0; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Green low start") != null) { trgGreenLowStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green low start")); } else { trgGreenLowStart = 0; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Green low end") != null) { trgGreenLowEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Green low end")); } else { trgGreenLowEnd = 0; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Max value") != null) { trgMaxValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Max value")); } else { trgMaxValue = 4950; }
+        if (IniFiles.ReadInstrumentIni("TRG", "Limit value") != null) { trgLimitValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("TRG", "Limit value")); } else { trgLimitValue = 5000; }
 
         if (trgSensorType == CallerProbe.ai(298824156))
         {
@@ -216,24 +216,24 @@ public sealed partial class FloatingToolForm : Form
             TRG_DOT.Value = 1;
         }
 
-        Multiple = 235 / Trg01;
+        Multiple = 235 / TrgMax;
 
-        TRG_VAL.Maximum = Trg01;
+        TRG_VAL.Maximum = TrgMax;
 
-        TRG_COLOR.StartAngle = Multiple * voltPrevious + (85 + 10);
-        TRG_COLOR.SweepAngle = Multiple * (pressurePrevious - voltPrevious);
+        TRG_COLOR.StartAngle = Multiple * trgGreenRowFrom + (85 + 10);
+        TRG_COLOR.SweepAngle = Multiple * (trgGreenRowTo - trgGreenRowFrom);
 
-        TRG_01.StartAngle = Multiple * fuelPrevious + (85 + 10);
-        TRG_01.SweepAngle = Multiple * (oilPrevious - fuelPrevious);
+        TRG_01.StartAngle = Multiple * trgGreenTopEnd + (85 + 10);
+        TRG_01.SweepAngle = Multiple * (trgGreenTopStart - trgGreenTopEnd);
 
-        TRG_02.StartAngle = Multiple * rpmPrevious + (85 + 10);
-        TRG_02.SweepAngle = Multiple * (airspeedPrevious - rpmPrevious);
+        TRG_02.StartAngle = Multiple * trgGreenHighFrom + (85 + 10);
+        TRG_02.SweepAngle = Multiple * (trgGreenHighTo - trgGreenHighFrom);
 
-        TRG_03.StartAngle = Multiple * altitudePrevious + (85 + 10);
-        TRG_03.SweepAngle = Multiple * (headingPrevious - altitudePrevious);
+        TRG_03.StartAngle = Multiple * trgGreenLowStart + (85 + 10);
+        TRG_03.SweepAngle = Multiple * (trgGreenLowEnd - trgGreenLowStart);
 
-        TRG_04.StartAngle = Multiple * verticalSpeedPrevious + (85 + 10);
-        TRG_04.SweepAngle = Multiple * (bankPrevious - verticalSpeedPrevious);
+        TRG_04.StartAngle = Multiple * trgMaxValue + (85 + 10);
+        TRG_04.SweepAngle = Multiple * (trgLimitValue - trgMaxValue);
         #endregion
 
         #region Fourth Gauge Field
@@ -255,39 +255,39 @@ public sealed partial class FloatingToolForm : Form
         if (IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824304)) != null) { FOURTH_HEADER.Text = IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824304)); } else { FOURTH_HEADER.Text = CallerProbe.ai(298824091); }
         if (IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824291)) != null) { FOURTH_LABEL.Text = IniFiles.ReadInstrumentIni(FourthSection, CallerProbe.ai(298824291)); } else { FOURTH_LABEL.Text = FourthSection; }
         if (IniFiles.ReadInstrumentIni(FourthSection, "Full Scale") != null) { FourthMax = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Full Scale")); } else { FourthMax = 1900; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Green Row From") != null) { pitchPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green Row From")); } else { pitchPrevious = 0; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Green Row To") != null) { throttlePrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green Row To")); } else { throttlePrevious = FourthMax; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "green top end") != null) { flapPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "green top end")); } else { flapPrevious = 400; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "green top start") != null) { trimPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "green top start")); } else { trimPrevious = 900; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Green high from") != null) { rudderPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green high from")); } else { rudderPrevious = 1050; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Green high to") != null) { aileronPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green high to")); } else { aileronPrevious = 1200; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Green low start") != null) { elevatorPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green low start")); } else { elevatorPrevious = 1650; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Green low end") != null) { brakePrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green low end")); } else { brakePrevious = 1700; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Max value") != null) { mixturePrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Max value")); } else { mixturePrevious = 1700; }
-        if (IniFiles.ReadInstrumentIni(FourthSection, "Limit value") != null) { propPrevious = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Limit value")); } else { propPrevious = 1900; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Green Row From") != null) { fourthGreenRowFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green Row From")); } else { fourthGreenRowFrom = 0; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Green Row To") != null) { fourthGreenRowTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green Row To")); } else { fourthGreenRowTo = FourthMax; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "green top end") != null) { fourthGreenTopEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "green top end")); } else { fourthGreenTopEnd = 400; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "green top start") != null) { fourthGreenTopStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "green top start")); } else { fourthGreenTopStart = 900; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Green high from") != null) { fourthGreenHighFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green high from")); } else { fourthGreenHighFrom = 1050; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Green high to") != null) { fourthGreenHighTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green high to")); } else { fourthGreenHighTo = 1200; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Green low start") != null) { fourthGreenLowStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green low start")); } else { fourthGreenLowStart = 1650; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Green low end") != null) { fourthGreenLowEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Green low end")); } else { fourthGreenLowEnd = 1700; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Max value") != null) { fourthMaxValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Max value")); } else { fourthMaxValue = 1700; }
+        if (IniFiles.ReadInstrumentIni(FourthSection, "Limit value") != null) { fourthLimitValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(FourthSection, "Limit value")); } else { fourthLimitValue = 1900; }
 
         Multiple = 235 / FourthMax;
 
         FOURTH_VAL.Maximum = FourthMax;
 
-        FOURTH_COLOR.StartAngle = Multiple * pitchPrevious + (85 + 10);
-        FOURTH_COLOR.SweepAngle = Multiple * (throttlePrevious - pitchPrevious);
+        FOURTH_COLOR.StartAngle = Multiple * fourthGreenRowFrom + (85 + 10);
+        FOURTH_COLOR.SweepAngle = Multiple * (fourthGreenRowTo - fourthGreenRowFrom);
 
-        FOURTH_01.StartAngle = Multiple * flapPrevious + (85 + 10);
-        FOURTH_01.SweepAngle = Multiple * (trimPrevious - flapPrevious);
+        FOURTH_01.StartAngle = Multiple * fourthGreenTopEnd + (85 + 10);
+        FOURTH_01.SweepAngle = Multiple * (fourthGreenTopStart - fourthGreenTopEnd);
 
-        FOURTH_02.StartAngle = Multiple * rudderPrevious + (85 + 10);
-        FOURTH_02.SweepAngle = Multiple * (aileronPrevious - rudderPrevious);
+        FOURTH_02.StartAngle = Multiple * fourthGreenHighFrom + (85 + 10);
+        FOURTH_02.SweepAngle = Multiple * (fourthGreenHighTo - fourthGreenHighFrom);
 
-        FOURTH_03.StartAngle = Multiple * elevatorPrevious + (85 + 10);
-        FOURTH_03.SweepAngle = Multiple * (brakePrevious - elevatorPrevious);
+        FOURTH_03.StartAngle = Multiple * fourthGreenLowStart + (85 + 10);
+        FOURTH_03.SweepAngle = Multiple * (fourthGreenLowEnd - fourthGreenLowStart);
 
-        FOURTH_04.StartAngle = Multiple * mixturePrevious + (85 + 10);
-        FOURTH_04.SweepAngle = Multiple * (propPrevious - mixturePrevious);
+        FOURTH_04.StartAngle = Multiple * fourthMaxValue + (85 + 10);
+        FOURTH_04.SweepAngle = Multiple * (fourthLimitValue - fourthMaxValue);
         #endregion
 
         #region TEMPERATURE Field
-        PerpetuumSoft.Instrumentation.Model.Label TEMP_FIELD; double Var1 = 0.0, Var2 = 0.0;
+        PerpetuumSoft.Instrumentation.Model.Label TEMP_FIELD; double AcvMin = 0.0, AcvMax = 0.0;
         RangedLevel TEMPERATURE; RangedLevel TEMPERATURE_MIN; RangedLevel TEMPERATURE_MAX;
         Slider TempSwitch;
         Scale TEMPERATURE_MAIN_VALUE;
@@ -302,19 +302,19 @@ public sealed partial class FloatingToolForm : Form
 
         if (IniFiles.ReadInstrumentIni("ACV", "Minimum") != null)
         {
-            Var1 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Minimum"));
+            AcvMin = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Minimum"));
         }
         else
         {
-            Var1 = 0;
+            AcvMin = 0;
         }
         if (IniFiles.ReadInstrumentIni("ACV", "Maximum") != null)
         {
-            Var2 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Maximum"));
+            AcvMax = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Maximum"));
         }
         else
         {
-            Var2 = 50;
+            AcvMax = 50;
         }
         if (IniFiles.ReadInstrumentIni("ACV", "Sensor Type") != null)
         {
@@ -325,22 +325,22 @@ public sealed partial class FloatingToolForm : Form
             acvSensorType = "AIR";
         }
         if (IniFiles.ReadInstrumentIni("ACV", "Title") != null) { TEMP_FIELD.Text = IniFiles.ReadInstrumentIni("ACV", "Title"); } else { TEMP_FIELD.Text = CallerProbe.ai(298823799); }
-        if (IniFiles.ReadInstrumentIni("ACV", "Min G From") != null) { mixtureValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Min G From")); } else { mixtureValue = 45; }
-        if (IniFiles.ReadInstrumentIni("ACV", "Min G To") != null) { gearValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Min G To")); } else { gearValue = 50; }
-        if (IniFiles.ReadInstrumentIni("ACV", "Max G From") != null) { voltValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Max G From")); } else { voltValue = 0; }
-        if (IniFiles.ReadInstrumentIni("ACV", "Max G To") != null) { tempValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Max G To")); } else { tempValue = 5; }
-        if (IniFiles.ReadInstrumentIni("ACV", "Safety Start") != null) { pressureValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Safety Start")); } else { pressureValue = 0; }
-        if (IniFiles.ReadInstrumentIni("ACV", "Safety End") != null) { fuelValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Safety End")); } else { fuelValue = 0; }
+        if (IniFiles.ReadInstrumentIni("ACV", "Min G From") != null) { acvMinGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Min G From")); } else { acvMinGFrom = 45; }
+        if (IniFiles.ReadInstrumentIni("ACV", "Min G To") != null) { acvMinGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Min G To")); } else { acvMinGTo = 50; }
+        if (IniFiles.ReadInstrumentIni("ACV", "Max G From") != null) { acvMaxGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Max G From")); } else { acvMaxGFrom = 0; }
+        if (IniFiles.ReadInstrumentIni("ACV", "Max G To") != null) { acvMaxGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Max G To")); } else { acvMaxGTo = 5; }
+        if (IniFiles.ReadInstrumentIni("ACV", "Safety Start") != null) { acvSafetyStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Safety Start")); } else { acvSafetyStart = 0; }
+        if (IniFiles.ReadInstrumentIni("ACV", "Safety End") != null) { acvSafetyEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni("ACV", "Safety End")); } else { acvSafetyEnd = 0; }
 
-        TEMPERATURE_MAIN_VALUE.Maximum = Var2;
-        TEMPERATURE_MAIN_VALUE.Minimum = Var1;
+        TEMPERATURE_MAIN_VALUE.Maximum = AcvMax;
+        TEMPERATURE_MAIN_VALUE.Minimum = AcvMin;
 
-        TEMPERATURE.MinLimit = mixtureValue;
-        TEMPERATURE.MaxLimit = gearValue;
-        TEMPERATURE_MIN.MinLimit = voltValue;
-        TEMPERATURE_MIN.MaxLimit = tempValue;
-        TEMPERATURE_MAX.MinLimit = pressureValue;
-        TEMPERATURE_MAX.MaxLimit = fuelValue;
+        TEMPERATURE.MinLimit = acvMinGFrom;
+        TEMPERATURE.MaxLimit = acvMinGTo;
+        TEMPERATURE_MIN.MinLimit = acvMaxGFrom;
+        TEMPERATURE_MIN.MaxLimit = acvMaxGTo;
+        TEMPERATURE_MAX.MinLimit = acvSafetyStart;
+        TEMPERATURE_MAX.MaxLimit = acvSafetyEnd;
 
         if (acvSensorType == "AIR")
         {
@@ -357,7 +357,7 @@ public sealed partial class FloatingToolForm : Form
         #endregion
 
         #region WBER Field
-        double WBER11 = 0, WBER12 = 0;
+        double WberMax = 0, WberMin = 0;
         string WberSection = CallerProbe.ai(298824373);
         PerpetuumSoft.Instrumentation.Model.Label WBER_HEADER;
         Slider WBER_SW;
@@ -370,25 +370,25 @@ public sealed partial class FloatingToolForm : Form
         WBER_TOP_L = Instr.GetObject(CallerProbe.ai(298816037)) as RangedLevel;
         WBER_BOT_L = Instr.GetObject(CallerProbe.ai(298816194)) as RangedLevel;
 
-        if (IniFiles.ReadInstrumentIni(WberSection, "Minimum") != null) { WBER12 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Minimum")); } else { WBER12 = 0; }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Maximum") != null) { WBER11 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Maximum")); } else { WBER11 = 120; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Minimum") != null) { WberMin = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Minimum")); } else { WberMin = 0; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Maximum") != null) { WberMax = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Maximum")); } else { WberMax = 120; }
         if (IniFiles.ReadInstrumentIni(WberSection, "Sensor Type") != null) { wberSensorType = IniFiles.ReadInstrumentIni(WberSection, "Sensor Type"); } else { wberSensorType = "AIR"; }
         if (IniFiles.ReadInstrumentIni(WberSection, "Title") != null) { WBER_HEADER.Text = IniFiles.ReadInstrumentIni(WberSection, "Title"); } else { WBER_HEADER.Text = CallerProbe.ai(298823711); }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Min G From") != null) { oilValue = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Min G From")); } else { oilValue = 110; }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Min G To") != null) { rpmSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Min G To")); } else { rpmSmoothed = 120; }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Max G From") != null) { airspeedSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Max G From")); } else { airspeedSmoothed = 0; }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Max G To") != null) { altitudeSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Max G To")); } else { altitudeSmoothed = 10; }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Safety Start") != null) { headingSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Safety Start")); } else { headingSmoothed = 10; }
-        if (IniFiles.ReadInstrumentIni(WberSection, "Safety End") != null) { verticalSpeedSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Safety End")); } else { verticalSpeedSmoothed = 80; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Min G From") != null) { wberMinGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Min G From")); } else { wberMinGFrom = 110; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Min G To") != null) { wberMinGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Min G To")); } else { wberMinGTo = 120; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Max G From") != null) { wberMaxGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Max G From")); } else { wberMaxGFrom = 0; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Max G To") != null) { wberMaxGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Max G To")); } else { wberMaxGTo = 10; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Safety Start") != null) { wberSafetyStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Safety Start")); } else { wberSafetyStart = 10; }
+        if (IniFiles.ReadInstrumentIni(WberSection, "Safety End") != null) { wberSafetyEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(WberSection, "Safety End")); } else { wberSafetyEnd = 80; }
 
-        WBER_MAIN_VALUE.Maximum = WBER11;
-        WBER_MAIN_VALUE.Minimum = WBER12;
-        WBER01L.MinLimit = oilValue;
-        WBER01L.MaxLimit = rpmSmoothed;
-        WBER_TOP_L.MinLimit = airspeedSmoothed;
-        WBER_TOP_L.MaxLimit = altitudeSmoothed;
-        WBER_BOT_L.MinLimit = headingSmoothed;
-        WBER_BOT_L.MaxLimit = verticalSpeedSmoothed;
+        WBER_MAIN_VALUE.Maximum = WberMax;
+        WBER_MAIN_VALUE.Minimum = WberMin;
+        WBER01L.MinLimit = wberMinGFrom;
+        WBER01L.MaxLimit = wberMinGTo;
+        WBER_TOP_L.MinLimit = wberMaxGFrom;
+        WBER_TOP_L.MaxLimit = wberMaxGTo;
+        WBER_BOT_L.MinLimit = wberSafetyStart;
+        WBER_BOT_L.MaxLimit = wberSafetyEnd;
 
         if (wberSensorType == "AIR")
         {
@@ -405,7 +405,7 @@ public sealed partial class FloatingToolForm : Form
         #endregion
 
         #region WBER2 Field
-        double WBER2Var1 = 0.0, WBER2Var2 = 0.0;
+        double Wber2Max = 0.0, Wber2Min = 0.0;
         string Wber2Section = CallerProbe.ai(298824355);
         PerpetuumSoft.Instrumentation.Model.Label WBER2_HEADER;
         Slider WBER2_SW;
@@ -418,8 +418,8 @@ public sealed partial class FloatingToolForm : Form
         WBER2_2 = Instr.GetObject(CallerProbe.ai(298816168)) as RangedLevel;
         WBER2_3 = Instr.GetObject(CallerProbe.ai(298815813)) as RangedLevel;
 
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Minimum") != null) { WBER2Var2 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Minimum")); } else { WBER2Var2 = 0; }
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Maximum") != null) { WBER2Var1 = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Maximum")); } else { WBER2Var1 = 100; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Minimum") != null) { Wber2Min = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Minimum")); } else { Wber2Min = 0; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Maximum") != null) { Wber2Max = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Maximum")); } else { Wber2Max = 100; }
 
         if (IniFiles.ReadInstrumentIni(Wber2Section, "Sensor Type") != null)
         {
@@ -454,12 +454,12 @@ public sealed partial class FloatingToolForm : Form
         }
 
         if (IniFiles.ReadInstrumentIni(Wber2Section, "Title") != null) { WBER2_HEADER.Text = IniFiles.ReadInstrumentIni(Wber2Section, "Title"); } else { WBER2_HEADER.Text = CallerProbe.ai(298823737); }
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Min G From") != null) { bankSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Min G From")); } else { bankSmoothed = 95; }
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Min G To") != null) { pitchSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Min G To")); } else { pitchSmoothed = 100; }
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Max G From") != null) { throttleSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Max G From")); } else { throttleSmoothed = 0; }
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Max G To") != null) { flapSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Max G To")); } else { flapSmoothed = 5; }
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Safety Start") != null) { trimSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Safety Start")); } else { trimSmoothed = 5; }
-        if (IniFiles.ReadInstrumentIni(Wber2Section, "Safety End") != null) { rudderSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Safety End")); } else { rudderSmoothed = 15; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Min G From") != null) { wber2MinGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Min G From")); } else { wber2MinGFrom = 95; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Min G To") != null) { wber2MinGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Min G To")); } else { wber2MinGTo = 100; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Max G From") != null) { wber2MaxGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Max G From")); } else { wber2MaxGFrom = 0; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Max G To") != null) { wber2MaxGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Max G To")); } else { wber2MaxGTo = 5; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Safety Start") != null) { wber2SafetyStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Safety Start")); } else { wber2SafetyStart = 5; }
+        if (IniFiles.ReadInstrumentIni(Wber2Section, "Safety End") != null) { wber2SafetyEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Wber2Section, "Safety End")); } else { wber2SafetyEnd = 15; }
 
         if (wber2SensorType == "vacuum")
         {
@@ -470,18 +470,18 @@ public sealed partial class FloatingToolForm : Form
             WBER2_SW.Value = 1;
         }
 
-        WBER2_MAIN_VALUE.Maximum = WBER2Var1;
-        WBER2_MAIN_VALUE.Minimum = WBER2Var2;
-        WBER2_1.MinLimit = bankSmoothed;
-        WBER2_1.MaxLimit = pitchSmoothed;
-        WBER2_2.MinLimit = throttleSmoothed;
-        WBER2_2.MaxLimit = flapSmoothed;
-        WBER2_3.MinLimit = trimSmoothed;
-        WBER2_3.MaxLimit = rudderSmoothed;
+        WBER2_MAIN_VALUE.Maximum = Wber2Max;
+        WBER2_MAIN_VALUE.Minimum = Wber2Min;
+        WBER2_1.MinLimit = wber2MinGFrom;
+        WBER2_1.MaxLimit = wber2MinGTo;
+        WBER2_2.MinLimit = wber2MaxGFrom;
+        WBER2_2.MaxLimit = wber2MaxGTo;
+        WBER2_3.MinLimit = wber2SafetyStart;
+        WBER2_3.MaxLimit = wber2SafetyEnd;
         #endregion
 
         #region FAN1 Field
-        double FAN1_VALLim = 0.0, FAN1_VAL = 0.0;
+        double Fan1Max = 0.0, Fan1Min = 0.0;
         string Fan1Section = CallerProbe.ai(298824361);
         RangedLevel FAN1_GREEN; RangedLevel FAN1_RED; RangedLevel FAN1_YEL;
         Slider FAN1;
@@ -495,27 +495,27 @@ public sealed partial class FloatingToolForm : Form
         FAN1_YEL = Instr.GetObject(CallerProbe.ai(298815967)) as RangedLevel;
         HEADER_FAN1 = Instr.GetObject(CallerProbe.ai(298815988)) as PerpetuumSoft.Instrumentation.Model.Label;
 
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Minimum") != null) { FAN1_VAL = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Minimum")); } else { FAN1_VAL = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Maximum") != null) { FAN1_VALLim = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Maximum")); } else { FAN1_VALLim = 100; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Minimum") != null) { Fan1Min = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Minimum")); } else { Fan1Min = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Maximum") != null) { Fan1Max = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Maximum")); } else { Fan1Max = 100; }
         if (IniFiles.ReadInstrumentIni(Fan1Section, "Sensor Type") != null) { fan1SensorType = IniFiles.ReadInstrumentIni(Fan1Section, "Sensor Type"); } else { fan1SensorType = CallerProbe.ai(298823899); }
         if (IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824021)) != null) { fan1FuelType = IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824021)); } else { fan1FuelType = CallerProbe.ai(298823877); }
         if (IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824006)) != null) { fan1Tank = IniFiles.ReadInstrumentIni(Fan1Section, CallerProbe.ai(298824006)); } else { fan1Tank = CallerProbe.ai(298823942); }
         if (IniFiles.ReadInstrumentIni(Fan1Section, "Title") != null) { HEADER_FAN1.Text = IniFiles.ReadInstrumentIni(Fan1Section, "Title"); } else { HEADER_FAN1.Text = CallerProbe.ai(298823920); }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Min G From") != null) { aileronSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Min G From")); } else { aileronSmoothed = 90; }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Min G To") != null) { elevatorSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Min G To")); } else { elevatorSmoothed = 100; }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Max G From") != null) { brakeSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Max G From")); } else { brakeSmoothed = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Max G To") != null) { gearSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Max G To")); } else { gearSmoothed = 15; }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Safety Start") != null) { tempSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Safety Start")); } else { tempSmoothed = 15; }
-        if (IniFiles.ReadInstrumentIni(Fan1Section, "Safety End") != null) { voltSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Safety End")); } else { voltSmoothed = 20; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Min G From") != null) { fan1MinGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Min G From")); } else { fan1MinGFrom = 90; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Min G To") != null) { fan1MinGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Min G To")); } else { fan1MinGTo = 100; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Max G From") != null) { fan1MaxGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Max G From")); } else { fan1MaxGFrom = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Max G To") != null) { fan1MaxGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Max G To")); } else { fan1MaxGTo = 15; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Safety Start") != null) { fan1SafetyStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Safety Start")); } else { fan1SafetyStart = 15; }
+        if (IniFiles.ReadInstrumentIni(Fan1Section, "Safety End") != null) { fan1SafetyEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan1Section, "Safety End")); } else { fan1SafetyEnd = 20; }
 
-        FAN1_SCALE.Maximum = FAN1_VALLim;
-        FAN1_SCALE.Minimum = FAN1_VAL;
-        FAN1_GREEN.MinLimit = aileronSmoothed;
-        FAN1_GREEN.MaxLimit = elevatorSmoothed;
-        FAN1_RED.MinLimit = brakeSmoothed;
-        FAN1_RED.MaxLimit = gearSmoothed;
-        FAN1_YEL.MinLimit = tempSmoothed;
-        FAN1_YEL.MaxLimit = voltSmoothed;
+        FAN1_SCALE.Maximum = Fan1Max;
+        FAN1_SCALE.Minimum = Fan1Min;
+        FAN1_GREEN.MinLimit = fan1MinGFrom;
+        FAN1_GREEN.MaxLimit = fan1MinGTo;
+        FAN1_RED.MinLimit = fan1MaxGFrom;
+        FAN1_RED.MaxLimit = fan1MaxGTo;
+        FAN1_YEL.MinLimit = fan1SafetyStart;
+        FAN1_YEL.MaxLimit = fan1SafetyEnd;
 
         if (fan1SensorType == CallerProbe.ai(298823899))
         {
@@ -536,7 +536,7 @@ public sealed partial class FloatingToolForm : Form
         #endregion
 
         #region FAN2 Field
-        double FAN2_VALLim = 0.0, FAN2_VAL = 0.0;
+        double Fan2Max = 0.0, Fan2Min = 0.0;
         string Fan2Section = CallerProbe.ai(298824051);
         PerpetuumSoft.Instrumentation.Model.Label HEADER_FAN2;
         PerpetuumSoft.Instrumentation.Model.RangedLevel FAN2_GREEN; PerpetuumSoft.Instrumentation.Model.RangedLevel FAN2_RED; PerpetuumSoft.Instrumentation.Model.RangedLevel FAN2_YEL;
@@ -550,27 +550,27 @@ public sealed partial class FloatingToolForm : Form
         FAN2_YEL = Instr.GetObject(CallerProbe.ai(298815554)) as RangedLevel;
         HEADER_FAN2 = Instr.GetObject(CallerProbe.ai(298815615)) as PerpetuumSoft.Instrumentation.Model.Label;
 
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Minimum") != null) { FAN2_VAL = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Minimum")); } else { FAN2_VAL = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Maximum") != null) { FAN2_VALLim = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Maximum")); } else { FAN2_VALLim = 100; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Minimum") != null) { Fan2Min = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Minimum")); } else { Fan2Min = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Maximum") != null) { Fan2Max = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Maximum")); } else { Fan2Max = 100; }
         if (IniFiles.ReadInstrumentIni(Fan2Section, "Sensor Type") != null) { fan2SensorType = IniFiles.ReadInstrumentIni(Fan2Section, "Sensor Type"); } else { fan2SensorType = CallerProbe.ai(298823899); }
         if (IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824021)) != null) { fan2FuelType = IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824021)); } else { fan2FuelType = CallerProbe.ai(298823877); }
         if (IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824006)) != null) { fan2Tank = IniFiles.ReadInstrumentIni(Fan2Section, CallerProbe.ai(298824006)); } else { fan2Tank = CallerProbe.ai(298823942); }
         if (IniFiles.ReadInstrumentIni(Fan2Section, "Title") != null) { HEADER_FAN2.Text = IniFiles.ReadInstrumentIni(Fan2Section, "Title"); } else { HEADER_FAN2.Text = CallerProbe.ai(298823920); }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Min G From") != null) { fuelSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Min G From")); } else { fuelSmoothed = 90; }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Min G To") != null) { oilSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Min G To")); } else { oilSmoothed = 100; }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Max G From") != null) { pressureSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Max G From")); } else { pressureSmoothed = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Max G To") != null) { propSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Max G To")); } else { propSmoothed = 15; }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Safety Start") != null) { mixtureSmoothed = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Safety Start")); } else { mixtureSmoothed = 15; }
-        if (IniFiles.ReadInstrumentIni(Fan2Section, "Safety End") != null) { propTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Safety End")); } else { propTarget = 20; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Min G From") != null) { fan2MinGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Min G From")); } else { fan2MinGFrom = 90; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Min G To") != null) { fan2MinGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Min G To")); } else { fan2MinGTo = 100; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Max G From") != null) { fan2MaxGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Max G From")); } else { fan2MaxGFrom = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Max G To") != null) { fan2MaxGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Max G To")); } else { fan2MaxGTo = 15; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Safety Start") != null) { fan2SafetyStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Safety Start")); } else { fan2SafetyStart = 15; }
+        if (IniFiles.ReadInstrumentIni(Fan2Section, "Safety End") != null) { fan2SafetyEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan2Section, "Safety End")); } else { fan2SafetyEnd = 20; }
 
-        FAN2_SCALE.Maximum = FAN2_VALLim;
-        FAN2_SCALE.Minimum = FAN2_VAL;
-        FAN2_GREEN.MinLimit = fuelSmoothed;
-        FAN2_GREEN.MaxLimit = oilSmoothed;
-        FAN2_RED.MinLimit = pressureSmoothed;
-        FAN2_RED.MaxLimit = propSmoothed;
-        FAN2_YEL.MinLimit = mixtureSmoothed;
-        FAN2_YEL.MaxLimit = propTarget;
+        FAN2_SCALE.Maximum = Fan2Max;
+        FAN2_SCALE.Minimum = Fan2Min;
+        FAN2_GREEN.MinLimit = fan2MinGFrom;
+        FAN2_GREEN.MaxLimit = fan2MinGTo;
+        FAN2_RED.MinLimit = fan2MaxGFrom;
+        FAN2_RED.MaxLimit = fan2MaxGTo;
+        FAN2_YEL.MinLimit = fan2SafetyStart;
+        FAN2_YEL.MaxLimit = fan2SafetyEnd;
 
         if (fan2SensorType == CallerProbe.ai(298823899))
         {
@@ -591,7 +591,7 @@ public sealed partial class FloatingToolForm : Form
         #endregion
 
         #region FAN0 Field
-        double FAN0_VALLim = 0.0, FAN0_VAL = 0.0;
+        double Fan0Max = 0.0, Fan0Min = 0.0;
         string Fan0Section = CallerProbe.ai(298824063);
         PerpetuumSoft.Instrumentation.Model.Label HEADER_FAN0;
         RangedLevel FAN0_GREEN; RangedLevel FAN0_RED; RangedLevel FAN0_YEL;
@@ -605,26 +605,26 @@ public sealed partial class FloatingToolForm : Form
         FAN0_YEL = Instr.GetObject(CallerProbe.ai(298815685)) as RangedLevel;
         HEADER_FAN0 = Instr.GetObject(CallerProbe.ai(298815714)) as PerpetuumSoft.Instrumentation.Model.Label;
 
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Minimum") != null) { FAN0_VAL = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Minimum")); } else { FAN0_VAL = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Maximum") != null) { FAN0_VALLim = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Maximum")); } else { FAN0_VALLim = 100; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Minimum") != null) { Fan0Min = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Minimum")); } else { Fan0Min = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Maximum") != null) { Fan0Max = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Maximum")); } else { Fan0Max = 100; }
         if (IniFiles.ReadInstrumentIni(Fan0Section, "Sensor Type") != null) { fan0SensorType = IniFiles.ReadInstrumentIni(Fan0Section, "Sensor Type"); } else { fan0SensorType = CallerProbe.ai(298823812); }
         if (IniFiles.ReadInstrumentIni(Fan0Section, CallerProbe.ai(298824021)) != null) { fan0FuelType = IniFiles.ReadInstrumentIni(Fan0Section, CallerProbe.ai(298824021)); } else { fan0FuelType = CallerProbe.ai(298823877); }
         if (IniFiles.ReadInstrumentIni(Fan0Section, "Title") != null) { HEADER_FAN0.Text = IniFiles.ReadInstrumentIni(Fan0Section, "Title"); } else { HEADER_FAN0.Text = CallerProbe.ai(298823858); }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Min G From") != null) { mixtureTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Min G From")); } else { mixtureTarget = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Min G To") != null) { gearTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Min G To")); } else { gearTarget = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Max G From") != null) { voltTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Max G From")); } else { voltTarget = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Max G To") != null) { tempTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Max G To")); } else { tempTarget = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Safety Start") != null) { pressureTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Safety Start")); } else { pressureTarget = 0; }
-        if (IniFiles.ReadInstrumentIni(Fan0Section, "Safety End") != null) { fuelTarget = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Safety End")); } else { fuelTarget = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Min G From") != null) { fan0MinGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Min G From")); } else { fan0MinGFrom = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Min G To") != null) { fan0MinGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Min G To")); } else { fan0MinGTo = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Max G From") != null) { fan0MaxGFrom = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Max G From")); } else { fan0MaxGFrom = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Max G To") != null) { fan0MaxGTo = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Max G To")); } else { fan0MaxGTo = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Safety Start") != null) { fan0SafetyStart = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Safety Start")); } else { fan0SafetyStart = 0; }
+        if (IniFiles.ReadInstrumentIni(Fan0Section, "Safety End") != null) { fan0SafetyEnd = System.Convert.ToDouble(IniFiles.ReadInstrumentIni(Fan0Section, "Safety End")); } else { fan0SafetyEnd = 0; }
 
-        FAN0_SCALE.Maximum = FAN0_VALLim;
-        FAN0_SCALE.Minimum = FAN0_VAL;
-        FAN0_GREEN.MinLimit = mixtureTarget;
-        FAN0_GREEN.MaxLimit = gearTarget;
-        FAN0_RED.MinLimit = voltTarget;
-        FAN0_RED.MaxLimit = tempTarget;
-        FAN0_YEL.MinLimit = pressureTarget;
-        FAN0_YEL.MaxLimit = fuelTarget;
+        FAN0_SCALE.Maximum = Fan0Max;
+        FAN0_SCALE.Minimum = Fan0Min;
+        FAN0_GREEN.MinLimit = fan0MinGFrom;
+        FAN0_GREEN.MaxLimit = fan0MinGTo;
+        FAN0_RED.MinLimit = fan0MaxGFrom;
+        FAN0_RED.MaxLimit = fan0MaxGTo;
+        FAN0_YEL.MinLimit = fan0SafetyStart;
+        FAN0_YEL.MaxLimit = fan0SafetyEnd;
 
         if (fan0SensorType == CallerProbe.ai(298823812))
         {
