@@ -21,55 +21,55 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		MiscData.read();
 		if (tempSlider.Value != AcfSystemsData.data.Battery1Amps)
 		{
-			tempSlider.Value = (double) AcfSystemsData.data.Battery1Amps;
+			tempSlider.Value = AcfSystemsData.data.Battery1Amps;
 		}
 		if (fuelSlider.Value != AcfSystemsData.data.Battery1Volts)
 		{
-			fuelSlider.Value = (double) AcfSystemsData.data.Battery1Volts;
+			fuelSlider.Value = AcfSystemsData.data.Battery1Volts;
 		}
 		if (pressureSlider.Value != EnviroData.data.OutsideTempC)
 		{
-			pressureSlider.Value = (double) EnviroData.data.OutsideTempC;
+			pressureSlider.Value = EnviroData.data.OutsideTempC;
 		}
 		if (voltSlider.Value != EnviroData.data.OutsideTempF)
 		{
-			voltSlider.Value = (double) EnviroData.data.OutsideTempF;
+			voltSlider.Value = EnviroData.data.OutsideTempF;
 		}
 		if (oilSlider.Value != FlightData.data.GForce)
 		{
-			oilSlider.Value = (double) FlightData.data.GForce;
+			oilSlider.Value = FlightData.data.GForce;
 		}
 		voltLabel.Text = EnviroData.data.LocalTimeHours.ToString("00") + ":" + EnviroData.data.LocalTimeMinutes.ToString("00") + ":" + EnviroData.data.LocalTimeSeconds.ToString("00");
 		rpmLabel.Text = EnviroData.data.ZuluTimeHours.ToString("00") + ":" + EnviroData.data.ZuluTimeMinutes.ToString("00") + ":" + EnviroData.data.ZuluTimeSeconds.ToString("00");
-		if (rpmSlider.Value != (double) AnnunciatorData.data.Engine1GeneratorOff)
+		if (rpmSlider.Value != AnnunciatorData.data.Engine1GeneratorOff)
 		{
-			rpmSlider.Value = (double) AnnunciatorData.data.Engine1GeneratorOff;
+			rpmSlider.Value = AnnunciatorData.data.Engine1GeneratorOff;
 		}
-		if (airspeedSlider.Value != (double) SwitchesData.data.Engine1FuelPumpOn)
+		if (airspeedSlider.Value != SwitchesData.data.Engine1FuelPumpOn)
 		{
-			airspeedSlider.Value = (double) SwitchesData.data.Engine1FuelPumpOn;
+			airspeedSlider.Value = SwitchesData.data.Engine1FuelPumpOn;
 		}
-		if (altitudeSlider.Value != (double) AnnunciatorData.data.Engine1FuelPressLow)
+		if (altitudeSlider.Value != AnnunciatorData.data.Engine1FuelPressLow)
 		{
-			altitudeSlider.Value = (double) AnnunciatorData.data.Engine1FuelPressLow;
+			altitudeSlider.Value = AnnunciatorData.data.Engine1FuelPressLow;
 		}
-		if (headingSlider.Value != (double) AnnunciatorData.data.Engine1OilPressLow)
+		if (headingSlider.Value != AnnunciatorData.data.Engine1OilPressLow)
 		{
-			headingSlider.Value = (double) AnnunciatorData.data.Engine1OilPressLow;
+			headingSlider.Value = AnnunciatorData.data.Engine1OilPressLow;
 		}
-		if (vsiSlider.Value != (double) AnnunciatorData.data.Engine1Fire)
+		if (vsiSlider.Value != AnnunciatorData.data.Engine1Fire)
 		{
-			vsiSlider.Value = (double) AnnunciatorData.data.Engine1Fire;
+			vsiSlider.Value = AnnunciatorData.data.Engine1Fire;
 		}
-		if (bankSlider.Value != (double) AnnunciatorData.data.LowFuel)
+		if (bankSlider.Value != AnnunciatorData.data.LowFuel)
 		{
-			bankSlider.Value = (double) AnnunciatorData.data.LowFuel;
+			bankSlider.Value = AnnunciatorData.data.LowFuel;
 		}
-		if (pitchSlider.Value != (double) SwitchesData.data.LandingLightsOn)
+		if (pitchSlider.Value != SwitchesData.data.LandingLightsOn)
 		{
-			pitchSlider.Value = (double) SwitchesData.data.LandingLightsOn;
+			pitchSlider.Value = SwitchesData.data.LandingLightsOn;
 		}
-		double targetValue = (double) 0;
+		double targetValue = 0;
 		double currentValue = throttleSlider.Value;
 		if (currentSensor == "ETI 790" && cmpTemperatureType == "C" && cmpSensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
@@ -85,7 +85,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (currentSensor == "ETI 790" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					targetValue = (double) EngineData.data.InterTurbineTemp1;
+					targetValue = EngineData.data.InterTurbineTemp1;
 				}
 				else
 				{
@@ -103,7 +103,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						{
 							if (currentSensor == "ETI 791" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
-								targetValue = (double) EngineData.data.InterTurbineTemp2;
+								targetValue = EngineData.data.InterTurbineTemp2;
 							}
 							else
 							{
@@ -121,7 +121,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									{
 										if (currentSensor == "ETI 792" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
-											targetValue = (double) EngineData.data.InterTurbineTemp3;
+											targetValue = EngineData.data.InterTurbineTemp3;
 										}
 										else
 										{
@@ -139,7 +139,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												{
 													if (currentSensor == "ETI 793" && cmpTemperatureType == cmpSensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
-														targetValue = (double) EngineData.data.InterTurbineTemp4;
+														targetValue = EngineData.data.InterTurbineTemp4;
 													}
 												}
 											}
@@ -155,36 +155,36 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			throttleSteps = defaultStepping;
-			throttleStep = (targetValue - currentValue) / (double) throttleSteps;
+			throttleStep = (targetValue - currentValue) / throttleSteps;
 		}
 		else
 		{
 			throttleSteps = 0;
-			throttleStep = (double) 0;
+			throttleStep = 0;
 		}
 		currentValue = propSlider.Value;
-		targetValue = (double) 0;
+		targetValue = 0;
 		if (currentSensor == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
-			targetValue = (double) EngineData.data.N1Percent1;
+			targetValue = EngineData.data.N1Percent1;
 		}
 		else
 		{
 			if (currentSensor == "ETI 791" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 			{
-				targetValue = (double) EngineData.data.N1Percent2;
+				targetValue = EngineData.data.N1Percent2;
 			}
 			else
 			{
 				if (currentSensor == "ETI 792" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					targetValue = (double) EngineData.data.N1Percent3;
+					targetValue = EngineData.data.N1Percent3;
 				}
 				else
 				{
 					if (currentSensor == "ETI 793" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
-						targetValue = (double) EngineData.data.N1Percent4;
+						targetValue = EngineData.data.N1Percent4;
 					}
 				}
 			}
@@ -192,26 +192,26 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			propSteps = defaultStepping;
-			propStep = (targetValue - currentValue) / (double) propSteps;
+			propStep = (targetValue - currentValue) / propSteps;
 		}
 		else
 		{
 			propSteps = 0;
-			propStep = (double) 0;
+			propStep = 0;
 		}
 		currentValue = mixtureSlider.Value;
-		targetValue = (double) 0;
+		targetValue = 0;
 		if (currentSensor == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			if (trgSensorType == "ftlb")
 			{
-				targetValue = (double) EngineData.data.Torque1;
+				targetValue = EngineData.data.Torque1;
 			}
 			else
 			{
 				if (trgSensorType == "Nm")
 				{
-					targetValue = (double) (EngineData.data.Torque1 * 1.3558180332183838);
+					targetValue = EngineData.data.Torque1 * 1.3558180332183838;
 				}
 			}
 		}
@@ -221,13 +221,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (trgSensorType == "ftlb")
 				{
-					targetValue = (double) EngineData.data.Torque2;
+					targetValue = EngineData.data.Torque2;
 				}
 				else
 				{
 					if (trgSensorType == "Nm")
 					{
-						targetValue = (double) (EngineData.data.Torque2 * 1.3558180332183838);
+						targetValue = EngineData.data.Torque2 * 1.3558180332183838;
 					}
 				}
 			}
@@ -237,13 +237,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (trgSensorType == "ftlb")
 					{
-						targetValue = (double) EngineData.data.Torque3;
+						targetValue = EngineData.data.Torque3;
 					}
 					else
 					{
 						if (trgSensorType == "Nm")
 						{
-							targetValue = (double) (EngineData.data.Torque3 * 1.3558180332183838);
+							targetValue = EngineData.data.Torque3 * 1.3558180332183838;
 						}
 					}
 				}
@@ -253,13 +253,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					{
 						if (trgSensorType == "ftlb")
 						{
-							targetValue = (double) EngineData.data.Torque4;
+							targetValue = EngineData.data.Torque4;
 						}
 						else
 						{
 							if (trgSensorType == "Nm")
 							{
-								targetValue = (double) (EngineData.data.Torque4 * 1.3558180332183838);
+								targetValue = EngineData.data.Torque4 * 1.3558180332183838;
 							}
 						}
 					}
@@ -269,26 +269,26 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			mixtureSteps = defaultStepping;
-			mixtureStep = (targetValue - currentValue) / (double) mixtureSteps;
+			mixtureStep = (targetValue - currentValue) / mixtureSteps;
 		}
 		else
 		{
 			mixtureSteps = 0;
-			mixtureStep = (double) 0;
+			mixtureStep = 0;
 		}
 		currentValue = flapsSlider.Value;
-		targetValue = (double) 0;
+		targetValue = 0;
 		if (currentSensor == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
 			if (fourthSensorType == "RPM")
 			{
-				targetValue = (double) EngineData.data.RPMProp1;
+				targetValue = EngineData.data.RPMProp1;
 			}
 			else
 			{
 				if (fourthSensorType == "RPMEngine")
 				{
-					targetValue = (double) EngineData.data.RPMEngine1;
+					targetValue = EngineData.data.RPMEngine1;
 				}
 			}
 		}
@@ -298,13 +298,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (fourthSensorType == "RPM")
 				{
-					targetValue = (double) EngineData.data.RPMProp2;
+					targetValue = EngineData.data.RPMProp2;
 				}
 				else
 				{
 					if (fourthSensorType == "RPMEngine")
 					{
-						targetValue = (double) EngineData.data.RPMEngine2;
+						targetValue = EngineData.data.RPMEngine2;
 					}
 				}
 			}
@@ -314,13 +314,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (fourthSensorType == "RPM")
 					{
-						targetValue = (double) EngineData.data.RPMProp3;
+						targetValue = EngineData.data.RPMProp3;
 					}
 					else
 					{
 						if (fourthSensorType == "RPMEngine")
 						{
-							targetValue = (double) EngineData.data.RPMEngine3;
+							targetValue = EngineData.data.RPMEngine3;
 						}
 					}
 				}
@@ -330,13 +330,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					{
 						if (fourthSensorType == "RPM")
 						{
-							targetValue = (double) EngineData.data.RPMProp4;
+							targetValue = EngineData.data.RPMProp4;
 						}
 						else
 						{
 							if (fourthSensorType == "RPMEngine")
 							{
-								targetValue = (double) EngineData.data.RPMEngine4;
+								targetValue = EngineData.data.RPMEngine4;
 							}
 						}
 					}
@@ -346,32 +346,32 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			flapsSteps = defaultStepping;
-			flapsStep = (targetValue - currentValue) / (double) flapsSteps;
+			flapsStep = (targetValue - currentValue) / flapsSteps;
 		}
 		else
 		{
 			flapsSteps = 0;
-			flapsStep = (double) 0;
+			flapsStep = 0;
 		}
 		currentValue = trimSlider.Value;
-		targetValue = (double) 0;
+		targetValue = 0;
 		if (currentSensor == "ETI 790")
 		{
 			if (acvSensorType == "psi")
 			{
-				targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure1);
+				targetValue = Conv.PSItoBAR(FuelData.data.FuelPressure1);
 			}
 			else
 			{
 				if (acvSensorType == "KPa")
 				{
-					targetValue = (double) (FuelData.data.FuelPressure1 * 6.8947601318359375);
+					targetValue = FuelData.data.FuelPressure1 * 6.8947601318359375;
 				}
 				else
 				{
 					if (acvSensorType == "bar")
 					{
-						targetValue = (double) FuelData.data.FuelPressure1;
+						targetValue = FuelData.data.FuelPressure1;
 					}
 				}
 			}
@@ -382,19 +382,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (acvSensorType == "psi")
 				{
-					targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure2);
+					targetValue = Conv.PSItoBAR(FuelData.data.FuelPressure2);
 				}
 				else
 				{
 					if (acvSensorType == "KPa")
 					{
-						targetValue = (double) (FuelData.data.FuelPressure2 * 6.8947601318359375);
+						targetValue = FuelData.data.FuelPressure2 * 6.8947601318359375;
 					}
 					else
 					{
 						if (acvSensorType == "bar")
 						{
-							targetValue = (double) FuelData.data.FuelPressure2;
+							targetValue = FuelData.data.FuelPressure2;
 						}
 					}
 				}
@@ -405,19 +405,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (acvSensorType == "psi")
 					{
-						targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure3);
+						targetValue = Conv.PSItoBAR(FuelData.data.FuelPressure3);
 					}
 					else
 					{
 						if (acvSensorType == "KPa")
 						{
-							targetValue = (double) (FuelData.data.FuelPressure3 * 6.8947601318359375);
+							targetValue = FuelData.data.FuelPressure3 * 6.8947601318359375;
 						}
 						else
 						{
 							if (acvSensorType == "bar")
 							{
-								targetValue = (double) FuelData.data.FuelPressure3;
+								targetValue = FuelData.data.FuelPressure3;
 							}
 						}
 					}
@@ -428,19 +428,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					{
 						if (acvSensorType == "psi")
 						{
-							targetValue = Conv.PSItoBAR((double) FuelData.data.FuelPressure4);
+							targetValue = Conv.PSItoBAR(FuelData.data.FuelPressure4);
 						}
 						else
 						{
 							if (acvSensorType == "KPa")
 							{
-								targetValue = (double) (FuelData.data.FuelPressure4 * 6.8947601318359375);
+								targetValue = FuelData.data.FuelPressure4 * 6.8947601318359375;
 							}
 							else
 							{
 								if (acvSensorType == "bar")
 								{
-									targetValue = (double) FuelData.data.FuelPressure4;
+									targetValue = FuelData.data.FuelPressure4;
 								}
 							}
 						}
@@ -451,32 +451,32 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (targetValue != currentValue)
 		{
 			trimSteps = defaultStepping;
-			trimStep = (targetValue - currentValue) / (double) trimSteps;
+			trimStep = (targetValue - currentValue) / trimSteps;
 		}
 		else
 		{
 			trimSteps = 0;
-			trimStep = (double) 0;
+			trimStep = 0;
 		}
 		currentValue = rudderSlider.Value;
-		targetValue = (double) 0;
+		targetValue = 0;
 		if (currentSensor == "ETI 790")
 		{
 			if (wberSensorType == "psi")
 			{
-				targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress1);
+				targetValue = Conv.PSItoBAR(EngineData.data.OilPress1);
 			}
 			else
 			{
 				if (wberSensorType == "KPa")
 				{
-					targetValue = (double) (EngineData.data.OilPress1 * 6.8947601318359375);
+					targetValue = EngineData.data.OilPress1 * 6.8947601318359375;
 				}
 				else
 				{
 					if (wberSensorType == "bar")
 					{
-						targetValue = (double) EngineData.data.OilPress1;
+						targetValue = EngineData.data.OilPress1;
 					}
 				}
 			}
@@ -487,19 +487,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (wberSensorType == "psi")
 				{
-					targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress2);
+					targetValue = Conv.PSItoBAR(EngineData.data.OilPress2);
 				}
 				else
 				{
 					if (wberSensorType == "KPa")
 					{
-						targetValue = (double) (EngineData.data.OilPress2 * 6.8947601318359375);
+						targetValue = EngineData.data.OilPress2 * 6.8947601318359375;
 					}
 					else
 					{
 						if (wberSensorType == "bar")
 						{
-							targetValue = (double) EngineData.data.OilPress2;
+							targetValue = EngineData.data.OilPress2;
 						}
 					}
 				}
@@ -510,19 +510,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (wberSensorType == "psi")
 					{
-						targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress3);
+						targetValue = Conv.PSItoBAR(EngineData.data.OilPress3);
 					}
 					else
 					{
 						if (wberSensorType == "KPa")
 						{
-							targetValue = (double) (EngineData.data.OilPress3 * 6.8947601318359375);
+							targetValue = EngineData.data.OilPress3 * 6.8947601318359375;
 						}
 						else
 						{
 							if (wberSensorType == "bar")
 							{
-								targetValue = (double) EngineData.data.OilPress3;
+								targetValue = EngineData.data.OilPress3;
 							}
 						}
 					}
@@ -533,19 +533,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 					{
 						if (wberSensorType == "psi")
 						{
-							targetValue = Conv.PSItoBAR((double) EngineData.data.OilPress4);
+							targetValue = Conv.PSItoBAR(EngineData.data.OilPress4);
 						}
 						else
 						{
 							if (wberSensorType == "KPa")
 							{
-								targetValue = (double) (EngineData.data.OilPress4 * 6.8947601318359375);
+								targetValue = EngineData.data.OilPress4 * 6.8947601318359375;
 							}
 							else
 							{
 								if (wberSensorType == "bar")
 								{
-									targetValue = (double) EngineData.data.OilPress4;
+									targetValue = EngineData.data.OilPress4;
 								}
 							}
 						}
@@ -556,14 +556,14 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (targetValue != currentValue)
 		{
 			rudderSteps = defaultStepping;
-			rudderStep = (targetValue - currentValue) / (double) rudderSteps;
+			rudderStep = (targetValue - currentValue) / rudderSteps;
 		}
 		else
 		{
 			rudderSteps = 0;
-			rudderStep = (double) 0;
+			rudderStep = 0;
 		}
-		targetValue = (double) 0;
+		targetValue = 0;
 		currentValue = aileronSlider.Value;
 		if (currentSensor == "ETI 790" && wber2TemperatureType == "C" && wber2SensorType == "F" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
@@ -579,7 +579,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (currentSensor == "ETI 790" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					targetValue = (double) EngineData.data.OilTemp1;
+					targetValue = EngineData.data.OilTemp1;
 				}
 				else
 				{
@@ -597,7 +597,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 						{
 							if (currentSensor == "ETI 791" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
-								targetValue = (double) EngineData.data.OilTemp2;
+								targetValue = EngineData.data.OilTemp2;
 							}
 							else
 							{
@@ -615,7 +615,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									{
 										if (currentSensor == "ETI 792" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
-											targetValue = (double) EngineData.data.OilTemp3;
+											targetValue = EngineData.data.OilTemp3;
 										}
 										else
 										{
@@ -633,7 +633,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												{
 													if (currentSensor == "ETI 793" && wber2TemperatureType == wber2SensorType && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
-														targetValue = (double) EngineData.data.OilTemp4;
+														targetValue = EngineData.data.OilTemp4;
 													}
 												}
 											}
@@ -649,14 +649,14 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			aileronSteps = defaultStepping;
-			aileronStep = (targetValue - currentValue) / (double) aileronSteps;
+			aileronStep = (targetValue - currentValue) / aileronSteps;
 		}
 		else
 		{
 			aileronSteps = 0;
-			aileronStep = (double) 0;
+			aileronStep = 0;
 		}
-		targetValue = (double) 0;
+		targetValue = 0;
 		currentValue = elevatorSlider.Value;
 		if (fan1Tank == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
@@ -1530,14 +1530,14 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			elevatorSteps = defaultStepping;
-			elevatorStep = (targetValue - currentValue) / (double) elevatorSteps;
+			elevatorStep = (targetValue - currentValue) / elevatorSteps;
 		}
 		else
 		{
 			elevatorSteps = 0;
-			elevatorStep = (double) 0;
+			elevatorStep = 0;
 		}
-		targetValue = (double) 0;
+		targetValue = 0;
 		currentValue = brakeSlider.Value;
 		if (fan2Tank == "ETI 790" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
@@ -2411,14 +2411,14 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			brakeSteps = defaultStepping;
-			brakeStep = (targetValue - currentValue) / (double) brakeSteps;
+			brakeStep = (targetValue - currentValue) / brakeSteps;
 		}
 		else
 		{
 			brakeSteps = 0;
-			brakeStep = (double) 0;
+			brakeStep = 0;
 		}
-		targetValue = (double) 0;
+		targetValue = 0;
 		currentValue = gearSlider.Value;
 		if (fan0FuelType == "avgas")
 		{
@@ -2430,19 +2430,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 			{
 				if (currentSensor == "ETI 790" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 				{
-					targetValue = (double) FuelData.data.FuelFlow1;
+					targetValue = FuelData.data.FuelFlow1;
 				}
 				else
 				{
 					if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
-						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
+						targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164;
 					}
 					else
 					{
 						if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
-							targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
+							targetValue = FuelData.data.FuelFlow1 * 3.785409927368164;
 						}
 						else
 						{
@@ -2454,7 +2454,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 							{
 								if (currentSensor == "ETI 790" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 								{
-									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow1);
+									targetValue = Conv.GPHtoKGHRAvGas(FuelData.data.FuelFlow1);
 								}
 								else
 								{
@@ -2466,7 +2466,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 									{
 										if (currentSensor == "ETI 790" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 										{
-											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow1);
+											targetValue = Conv.GPHtoPPHAvGas(FuelData.data.FuelFlow1);
 										}
 										else
 										{
@@ -2478,19 +2478,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 											{
 												if (currentSensor == "ETI 791" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 												{
-													targetValue = (double) FuelData.data.FuelFlow2;
+													targetValue = FuelData.data.FuelFlow2;
 												}
 												else
 												{
 													if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
-														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
+														targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164;
 													}
 													else
 													{
 														if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 														{
-															targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
+															targetValue = FuelData.data.FuelFlow2 * 3.785409927368164;
 														}
 														else
 														{
@@ -2502,7 +2502,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 															{
 																if (currentSensor == "ETI 791" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																{
-																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow2);
+																	targetValue = Conv.GPHtoKGHRAvGas(FuelData.data.FuelFlow2);
 																}
 																else
 																{
@@ -2514,7 +2514,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																	{
 																		if (currentSensor == "ETI 791" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																		{
-																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow2);
+																			targetValue = Conv.GPHtoPPHAvGas(FuelData.data.FuelFlow2);
 																		}
 																		else
 																		{
@@ -2526,19 +2526,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																			{
 																				if (currentSensor == "ETI 792" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																				{
-																					targetValue = (double) FuelData.data.FuelFlow3;
+																					targetValue = FuelData.data.FuelFlow3;
 																				}
 																				else
 																				{
 																					if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																					{
-																						targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
+																						targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164;
 																					}
 																					else
 																					{
 																						if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																						{
-																							targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
+																							targetValue = FuelData.data.FuelFlow3 * 3.785409927368164;
 																						}
 																						else
 																						{
@@ -2550,7 +2550,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																							{
 																								if (currentSensor == "ETI 792" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																								{
-																									targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow3);
+																									targetValue = Conv.GPHtoKGHRAvGas(FuelData.data.FuelFlow3);
 																								}
 																								else
 																								{
@@ -2562,7 +2562,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																									{
 																										if (currentSensor == "ETI 792" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																										{
-																											targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow3);
+																											targetValue = Conv.GPHtoPPHAvGas(FuelData.data.FuelFlow3);
 																										}
 																										else
 																										{
@@ -2574,19 +2574,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																											{
 																												if (currentSensor == "ETI 793" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																												{
-																													targetValue = (double) FuelData.data.FuelFlow4;
+																													targetValue = FuelData.data.FuelFlow4;
 																												}
 																												else
 																												{
 																													if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																													{
-																														targetValue = ((double) (Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
+																														targetValue = Conv.KGHRtoGPHAvGas(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164;
 																													}
 																													else
 																													{
 																														if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																														{
-																															targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
+																															targetValue = FuelData.data.FuelFlow4 * 3.785409927368164;
 																														}
 																														else
 																														{
@@ -2598,7 +2598,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																															{
 																																if (currentSensor == "ETI 793" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																{
-																																	targetValue = Conv.GPHtoKGHRAvGas((double) FuelData.data.FuelFlow4);
+																																	targetValue = Conv.GPHtoKGHRAvGas(FuelData.data.FuelFlow4);
 																																}
 																																else
 																																{
@@ -2610,7 +2610,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																																	{
 																																		if (currentSensor == "ETI 793" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																		{
-																																			targetValue = Conv.GPHtoPPHAvGas((double) FuelData.data.FuelFlow4);
+																																			targetValue = Conv.GPHtoPPHAvGas(FuelData.data.FuelFlow4);
 																																		}
 																																	}
 																																}
@@ -2656,19 +2656,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 				{
 					if (currentSensor == "ETI 790" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 					{
-						targetValue = (double) FuelData.data.FuelFlow1;
+						targetValue = FuelData.data.FuelFlow1;
 					}
 					else
 					{
 						if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 						{
-							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164));
+							targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow1) * 3600) * 3.785409927368164;
 						}
 						else
 						{
 							if (currentSensor == "ETI 790" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 							{
-								targetValue = ((double) (FuelData.data.FuelFlow1 * 3.785409927368164));
+								targetValue = FuelData.data.FuelFlow1 * 3.785409927368164;
 							}
 							else
 							{
@@ -2680,7 +2680,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 								{
 									if (currentSensor == "ETI 790" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 									{
-										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow1);
+										targetValue = Conv.GPHtoKGHRJetA1(FuelData.data.FuelFlow1);
 									}
 									else
 									{
@@ -2692,7 +2692,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 										{
 											if (currentSensor == "ETI 790" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 											{
-												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow1);
+												targetValue = Conv.GPHtoPPHJetA1(FuelData.data.FuelFlow1);
 											}
 											else
 											{
@@ -2704,19 +2704,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 												{
 													if (currentSensor == "ETI 791" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 													{
-														targetValue = (double) FuelData.data.FuelFlow2;
+														targetValue = FuelData.data.FuelFlow2;
 													}
 													else
 													{
 														if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 														{
-															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164));
+															targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow2) * 3600) * 3.785409927368164;
 														}
 														else
 														{
 															if (currentSensor == "ETI 791" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 															{
-																targetValue = ((double) (FuelData.data.FuelFlow2 * 3.785409927368164));
+																targetValue = FuelData.data.FuelFlow2 * 3.785409927368164;
 															}
 															else
 															{
@@ -2728,7 +2728,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																{
 																	if (currentSensor == "ETI 791" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																	{
-																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow2);
+																		targetValue = Conv.GPHtoKGHRJetA1(FuelData.data.FuelFlow2);
 																	}
 																	else
 																	{
@@ -2740,7 +2740,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																		{
 																			if (currentSensor == "ETI 791" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																			{
-																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow2);
+																				targetValue = Conv.GPHtoPPHJetA1(FuelData.data.FuelFlow2);
 																			}
 																			else
 																			{
@@ -2752,19 +2752,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																				{
 																					if (currentSensor == "ETI 792" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																					{
-																						targetValue = (double) FuelData.data.FuelFlow3;
+																						targetValue = FuelData.data.FuelFlow3;
 																					}
 																					else
 																					{
 																						if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																						{
-																							targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164));
+																							targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow3) * 3600) * 3.785409927368164;
 																						}
 																						else
 																						{
 																							if (currentSensor == "ETI 792" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																							{
-																								targetValue = ((double) (FuelData.data.FuelFlow3 * 3.785409927368164));
+																								targetValue = FuelData.data.FuelFlow3 * 3.785409927368164;
 																							}
 																							else
 																							{
@@ -2776,7 +2776,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																								{
 																									if (currentSensor == "ETI 792" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																									{
-																										targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow3);
+																										targetValue = Conv.GPHtoKGHRJetA1(FuelData.data.FuelFlow3);
 																									}
 																									else
 																									{
@@ -2788,7 +2788,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																										{
 																											if (currentSensor == "ETI 792" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																											{
-																												targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow3);
+																												targetValue = Conv.GPHtoPPHJetA1(FuelData.data.FuelFlow3);
 																											}
 																											else
 																											{
@@ -2800,19 +2800,19 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																												{
 																													if (currentSensor == "ETI 793" && fan0SensorType == "fulow" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																													{
-																														targetValue = (double) FuelData.data.FuelFlow4;
+																														targetValue = FuelData.data.FuelFlow4;
 																													}
 																													else
 																													{
 																														if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator == "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																														{
-																															targetValue = ((double) (Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164));
+																															targetValue = Conv.KGHRtoGPHJetA1(((double) FuelData.data.FuelFlow4) * 3600) * 3.785409927368164;
 																														}
 																														else
 																														{
 																															if (currentSensor == "ETI 793" && fan0SensorType == "fugal1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																															{
-																																targetValue = ((double) (FuelData.data.FuelFlow4 * 3.785409927368164));
+																																targetValue = FuelData.data.FuelFlow4 * 3.785409927368164;
 																															}
 																															else
 																															{
@@ -2824,7 +2824,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																																{
 																																	if (currentSensor == "ETI 793" && fan0SensorType == "fukgh1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																	{
-																																		targetValue = Conv.GPHtoKGHRJetA1((double) FuelData.data.FuelFlow4);
+																																		targetValue = Conv.GPHtoKGHRJetA1(FuelData.data.FuelFlow4);
 																																	}
 																																	else
 																																	{
@@ -2836,7 +2836,7 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 																																		{
 																																			if (currentSensor == "ETI 793" && fan0SensorType == "fupph1" && MiscData.data.Simulator != "MSFS" && PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 																																			{
-																																				targetValue = Conv.GPHtoPPHJetA1((double) FuelData.data.FuelFlow4);
+																																				targetValue = Conv.GPHtoPPHJetA1(FuelData.data.FuelFlow4);
 																																			}
 																																		}
 																																	}
@@ -2874,12 +2874,12 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		if (currentValue != targetValue)
 		{
 			gearSteps = defaultStepping;
-			gearStep = (targetValue - currentValue) / (double) gearSteps;
+			gearStep = (targetValue - currentValue) / gearSteps;
 		}
 		else
 		{
 			gearSteps = 0;
-			gearStep = (double) 0;
+			gearStep = 0;
 		}
 		if (fuelGroup.Visible != !PowerUtils.IsSwitchedOn(batteryRequired, avionicsRequired))
 		{
@@ -2887,13 +2887,13 @@ public sealed partial class FloatingToolForm : System.Windows.Forms.Form
 		}
 		if (InstrumentSettings.instrumentLighting == "Basic")
 		{
-			warningGroup.Visible = EnviroData.data.IsDark > (double) 0 && (InstrumentSettings.enableNightMode);
+			warningGroup.Visible = EnviroData.data.IsDark > 0 && (InstrumentSettings.enableNightMode);
 		}
 		else
 		{
 			if (InstrumentSettings.instrumentLighting == "Advanced")
 			{
-				alarmGroup.Visible = EnviroData.data.IsDark > (double) 0 && (InstrumentSettings.enableNightMode);
+				alarmGroup.Visible = EnviroData.data.IsDark > 0 && (InstrumentSettings.enableNightMode);
 			}
 		}
 	}
