@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-// The string table of the original build: CallerProbe.ai(id) gives the text the files ask for by id
+// The string table: CallerProbe.ai(id) gives the text the files ask for by id
 // (element names, INI sections and keys, default titles and the setting values RefreshInstruments compares).
 public static class CallerProbe
 {

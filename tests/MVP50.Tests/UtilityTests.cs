@@ -3,8 +3,8 @@ using MemoryMap;
 using Utility;
 using Xunit;
 
-// The rules the jobs rest on.
-public class RuleTests
+// Unit conversions, the INI file, the command line and power.
+public class UtilityTests
 {
 	[Fact]
 	public void ConversionsUseTheRealFactorsAndFuelDensities()

@@ -8,8 +8,8 @@ using PerpetuumSoft.Instrumentation.Model;
 using Utility;
 using Xunit;
 
-// One test a job: the instrument started as the program starts it, fed through the shared memory as the simulator feeds it.
-public class JobTests
+// The instrument started as the program starts it, fed through the shared memory as the simulator feeds it.
+public class FloatingToolFormTests
 {
 	private const string Engine2 = "[P01]\nCurrent Sensor=ETI 791\n";
 
