@@ -55,7 +55,7 @@ public sealed partial class FloatingToolForm : Form
         {
             zoomStep = -0.0075;
         }
-        this.zoom += zoomStep;
+        this.zoom = Math.Max(this.zoom + zoomStep, 0.1);
         this.ApplyZoom(this.zoom);
         this.SaveWindowState();
     }

@@ -223,7 +223,7 @@ public sealed partial class FloatingToolForm : Form
 	{
 		if (isInstrumentLocked == false)
 		{
-			zoom += e.Delta / 1000d / 16.0d;
+			zoom = System.Math.Max(zoom + e.Delta / 1000d / 16.0d, 0.1);
 			ApplyZoom(zoom);
 			SaveWindowState();
 		}

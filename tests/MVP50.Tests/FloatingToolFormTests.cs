@@ -235,6 +235,13 @@ public class FloatingToolFormTests
 			Assert.Equal(1.0925, double.Parse(Instrument.Ini("Zoom", "Scale")), 6);
 			Instrument.Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Add));
 			Assert.Equal(1.1, double.Parse(Instrument.Ini("Zoom", "Scale")), 6);
+			for (int notch = 0; notch < 160; notch++)
+			{
+				Instrument.Raise(form.Widget(), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120));
+			}
+			Instrument.Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Subtract));
+			Assert.Equal(new Size(84, 52), form.Size);
+			Assert.Equal(0.1, double.Parse(Instrument.Ini("Zoom", "Scale")), 6);
 			((ToolStripMenuItem)form.MenuItem("Zoom").DropDownItems[0]).PerformClick();
 			Assert.Equal(new Size(840, 520), form.Size);
 			Assert.Equal(1, form.Widget().ZoomScale);
